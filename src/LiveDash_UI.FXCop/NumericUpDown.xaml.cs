@@ -1,0 +1,102 @@
+using System; using System.Diagnostics.CodeAnalysis; using System.Windows; using System.Windows.Controls;
+using System.Windows.Input;
+namespace LiveDash_UI
+{public partial class NumericUpDown : UserControl
+	{
+	public bool bDoNotTriggerTextChange = false;
+		private const int MAX = 255; private const int MIN = 0;
+#region 公共方法 
+[SuppressMessage("Microsoft.MSInternal","CA908:AvoidTypesThatRequireJitOnStartup",Justification="It has to be okay to do this.")]
+public NumericUpDown()
+	{
+		InitializeComponent();
+	}
+	public void setColorName(string iColorName)
+	{
+		this.tbColorName.Text = iColorName;
+	}
+	public void setValue(int iValue)
+	{
+		if ( iValue <= 0 )
+		{
+			tbColor.Text = (0).ToString();
+			return;
+		}
+		if ( iValue >= NumericUpDown.MAX )
+		{
+			tbColor.Text = (NumericUpDown.MAX).ToString();
+			return;
+		}
+		tbColor.Text = iValue.ToString();
+	}
+	public void setValue(double dValue)
+	{
+		this.tbColor.Text = dValue.ToString();
+	}
+	public int getValue()
+	{
+		int iValue = 0;
+		if ( ! int.TryParse(tbColor.Text, out iValue) )
+		{
+			this.tbColor.ScrollToEnd();
+			setValue(0);
+			return 0;
+		}
+		this.tbColor.ScrollToEnd();
+		setValue(iValue);
+		if( Convert.ToInt32( tbColor.Text ) <= 0 )
+		{
+			this.tbColor.ScrollToEnd();
+			setValue(0);
+			return 0;
+		}
+		if( Convert.ToInt32( tbColor.Text ) >= NumericUpDown.MAX )
+		{
+			this.tbColor.ScrollToEnd();
+			setValue(NumericUpDown.MAX);
+			return NumericUpDown.MAX;
+		}
+		return Convert.ToInt32(tbColor.Text);
+	}
+#endregion 
+	private void OnMouseWheel(object sender, MouseWheelEventArgs e)
+	{
+		if( e.Delta > 0 )
+		{
+			if( Convert.ToInt32( tbColor.Text ) >= NumericUpDown.MAX )
+				return;
+			tbColor.Text = ( Convert.ToInt32( tbColor.Text ) + 1 ).ToString();
+		}
+		else
+		{
+			if( Convert.ToInt32( tbColor.Text ) <= 0 )
+				return;
+			tbColor.Text = ( Convert.ToInt32( tbColor.Text ) - 1 ).ToString();
+		}
+	}
+	[SuppressMessage("Microsoft.Reliability","CA2000:DisposeObjectsBeforeLosingScope")]
+	public void OnClick(object sender, EventArgs e)
+	{
+		int iCurrent;
+		if( ! int.TryParse( tbColor.Text, out iCurrent ) )
+		{
+			tbColor.Text = ( 0 ).ToString();
+		}
+		if( (Button)sender == btnUp )
+		{
+			tbColor.Text = (Convert.ToInt32(tbColor.Text) + 1).ToString();
+		}
+		else if( (Button)sender == btnDown )
+		{
+			tbColor.Text = (Convert.ToInt32(tbColor.Text) - 1).ToString();
+		}
+		if( Convert.ToInt32( tbColor.Text ) <= 0 )
+		{
+			tbColor.Text = ( 0 ).ToString();
+		}
+		if( Convert.ToInt32( tbColor.Text ) >= NumericUpDown.MAX )
+		{
+			tbColor.Text = ( NumericUpDown.MAX ).ToString();
+		}
+	}
+}}
