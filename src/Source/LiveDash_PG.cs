@@ -19,6 +19,7 @@ using System.Security.Principal;
 
 using System.Management;
 using System.Windows.Threading;
+using WpfAnimatedGif;
 
 
 
@@ -84,6 +85,88 @@ namespace LiveDash_UI {
             }
 
         }       
+    }
+#endregion
+
+#region
+    public partial class PGGroupItem : StackPanel {
+
+        public PGGroupItem(string res, StructPG pgItem) {
+
+            ResourceDictionary res2 = new ResourceDictionary();
+            res2.Source = new Uri(res, UriKind.RelativeOrAbsolute);
+
+            this.Resources = res2;
+
+            InitializeComponent();
+
+            TextBlock_GifName.Text = pgItem.Name;
+            Btn_Item.DataContext = pgItem.Path;
+            Btn_Item.Tag = "";
+            ImageBehavior.SetAnimatedSource(Image_Gif, new BitmapImage(new Uri(pgItem.Path)));
+
+            if (pgItem.IsCheck == true)
+            {
+                MainWindow.CurrentMain.m_PgItemCheck = true;
+            }
+        }
+
+        public void Btn_Item_Click(object sender, RoutedEventArgs e) {
+
+            MainWindow.CurrentMain.m_PgItemCheck = true;
+
+            System.Windows.Controls.RadioButton radioButton = (System.Windows.Controls.RadioButton)sender;
+            if (radioButton.IsChecked == true)
+            {
+                radioButton.Tag = "Click";
+            }
+            else
+            {
+                radioButton.Tag = "";
+            }
+
+            MainWindow.CurrentMain.Btn_Apply.IsEnabled = true;
+            MainWindow.CurrentMain.SetPGPreview((string)radioButton.DataContext);
+        }
+    }
+#endregion
+
+#region
+    public partial class PopUpWindow : Window {
+
+        public PopUpWindow(string res, string title, string content) {
+
+            MainWindow.CurrentMain.Canvas_Mask.Visibility = Visibility.Visible;
+
+            ResourceDictionary res2 = new ResourceDictionary();
+            res2.Source = new Uri(res, UriKind.RelativeOrAbsolute);
+
+            this.Resources = res2;
+
+            //ico.
+            if (res.Contains("Rog") == true) Icon = new BitmapImage(new Uri("pack://siteoforigin:,,,/Resource/Rog/oled_icon_rog.ico"));
+            else Icon = new BitmapImage(new Uri("pack://siteoforigin:,,,/Resource/HM/oled_icon_hm.ico"));
+
+            InitializeComponent();
+
+            this.Title = title;
+            this.TextBlock_Title.Text = title;
+            this.TextBlock_Content.Text = content;
+        }
+
+        private void MainWindows_MouseLeftButtonDown(object sender, MouseButtonEventArgs e) {
+            this.DragMove();
+        }
+
+        // Btn_OK and Btn_YES: the caller reads which one was pressed from its Tag after the box closes.
+        private void Btn_Click(object sender, RoutedEventArgs e) {
+            ((System.Windows.Controls.Button)sender).Tag = "Click";
+            this.Close();
+        }
+
+        private void Window_Closed(object sender, EventArgs e) {
+            MainWindow.CurrentMain.Canvas_Mask.Visibility = Visibility.Collapsed;
+        }
     }
 #endregion
 

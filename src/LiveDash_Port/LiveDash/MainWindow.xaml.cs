@@ -31,6 +31,126 @@ namespace LiveDash_UI
         }
     }
 
+    public struct StructPG
+    {
+        public string Name;
+        public string Path;
+        public bool IsCheck;
+    }
+
+    public struct StructHWItem
+    {
+        public string ItemName;
+        public bool IsCheck;
+        public string device;
+        public string device2;
+    }
+
+    public struct StructHW
+    {
+        public string GroupSensor;
+        public List<StructHWItem> ItemList;
+    }
+
+    public enum SensorType
+    {
+        snrVoltage = 0,
+        snrTemperature = 1,
+        snrFanSpeed = 2,
+        snrWaterFlow = 3,
+        snrCpuFrequency = 4
+    }
+
+    public class SensorData
+    {
+        public string ID;
+        public string Name;
+        public SensorType Type;
+        public bool IsCheck;
+    }
+
+    public class ParsingXML
+    {
+        private static ParsingXML instance;
+        private List<int> listDevice = new List<int>();
+        private List<SensorData> listSensor = new List<SensorData>();
+
+        private ParsingXML()
+        {
+        }
+
+        public ParsingXML(string xml)
+        {
+            XmlDocument doc = new XmlDocument();
+            doc.XmlResolver = null;
+            doc.LoadXml(xml);
+
+            foreach (XmlNode node in doc.SelectNodes("capability/device_list/device"))
+            {
+                listDevice.Add(int.Parse(node.InnerText.Replace("\"", "")));
+            }
+
+            foreach (XmlNode node in doc.SelectNodes("capability/sensor_list/sensor"))
+            {
+                SensorData data = new SensorData();
+                data.ID = node.Attributes["key"].Value;
+                data.Name = node.SelectSingleNode("name").InnerText.Replace("\"", "");
+                data.Type = (SensorType)int.Parse(node.SelectSingleNode("type").InnerText.Replace("\"", ""));
+                listSensor.Add(data);
+            }
+
+            instance = this;
+        }
+
+        public static ParsingXML GetInstance()
+        {
+            if (instance == null)
+            {
+                instance = new ParsingXML();
+            }
+            return instance;
+        }
+
+        public List<int> GetDeviceData()
+        {
+            return listDevice;
+        }
+
+        public List<SensorData> GetSensorData()
+        {
+            return listSensor;
+        }
+
+        public void ModifySensorData(string group, string item, bool isCheck)
+        {
+            string[] values;
+            if (!new HwTable().CurrentInstance().GetHWTable().TryGetValue(group + "_" + item, out values))
+                return;
+
+            foreach (SensorData data in listSensor)
+            {
+                if (data.Name.Equals(values[0]))
+                {
+                    data.IsCheck = isCheck;
+                    break;
+                }
+            }
+        }
+
+        public void ShowList()
+        {
+            foreach (int device in listDevice)
+            {
+                Console.WriteLine("ParsingXML() device : " + device);
+            }
+
+            foreach (SensorData data in listSensor)
+            {
+                Console.WriteLine("ParsingXML() sensor : " + data.ID + ", " + data.Name + ", " + data.Type);
+            }
+        }
+    }
+
     internal class Parameter
     {
         /*Player Type*/

@@ -632,6 +632,7 @@ namespace LiveDash_UI
         {
             Image_Png.Visibility = Visibility.Hidden;
             Image_Gif.Visibility = Visibility.Visible;
+            ImageBehavior.SetAnimatedSource(Image_Gif, new BitmapImage(new Uri(path)));
         }
         private void SetMB2_HwMonitorGrid()
         {
