@@ -5,6 +5,7 @@ using System.Media;
 using System.Timers;
 using System.Threading;
 using System.Collections.Generic;
+using System.Management;
 using System.Reflection;
 using System.Windows;
 using System.Windows.Controls;
@@ -308,6 +309,146 @@ namespace LiveDash_UI
                     string devInfo = System.Text.Encoding.ASCII.GetString(buffer);
                     m_AIO_FW_Version = devInfo.Substring(12, 4);
                 }
+            }
+        }
+
+        #endregion
+
+        #region OLED display settings
+
+        // Display settings go to a panel as WriteCommand(vid, pid, 0x5C, data), data[0] the item and data[1] its value (1 on, 0 off):
+        // 0x01 OLED on/off, 0x02 rotate, 0x03 shown in the working state (S0), 0x04 shown in sleep or soft-off (S5), 0x10 boot image.
+        // ReadCommand(vid, pid, 2, data, buffer) with data[0] = 0x5C reads them back, buffer[item] holding each.
+        private void WriteDisplaySetting(int nDeviceVID, int nDevicePID, byte item, bool enable)
+        {
+            Byte[] data = new byte[256];
+            data[0] = item;
+            data[1] = (byte)(enable ? 1 : 0);
+            WriteCommand(nDeviceVID, nDevicePID, 0x5C, data);
+        }
+
+        private bool ReadSetting(string key, bool defaultValue)
+        {
+            StringBuilder value = new StringBuilder(255);
+            GetPrivateProfileString("OLED_Settings", key, defaultValue ? "1" : "0", value, 255, m_szAppSettingIni);
+            return value.ToString() == "1";
+        }
+
+        private void WriteSetting(string key, bool value)
+        {
+            WritePrivateProfileString("OLED_Settings", key, value ? "1" : "0", m_szAppSettingIni);
+        }
+
+        void LoadSettings()
+        {
+            m_bSwitchS0 = ReadSetting("S0", m_bSwitchS0);
+            m_bSwitchS5 = ReadSetting("S5", m_bSwitchS5);
+            m_bSwitchOnOff = ReadSetting("OnOff", m_bSwitchOnOff);
+            m_bSwitchRotate = ReadSetting("Rotate", m_bSwitchRotate);
+
+            CheckBox_Switch_OLED.IsChecked = m_bSwitchOnOff;
+            CheckBox_Switch_aioOLED.IsChecked = m_bSwitchOnOff;
+            CheckBox_Switch_MB2OLED.IsChecked = m_bSwitchOnOff;
+            CheckBox_Switch_Rotate.IsChecked = m_bSwitchRotate;
+            CheckBox_Switch_aioRotate.IsChecked = m_bSwitchRotate;
+            CheckBox_Switch_MB2Rotate.IsChecked = m_bSwitchRotate;
+        }
+
+        void GetOLED_DisplaySetting()
+        {
+            Byte[] data = new byte[256];
+            data[0] = 0x5C;
+            Byte[] buffer = new byte[256];
+
+            if (ReadCommand(0x0B05, 0x1872, 2, data, buffer))
+            {
+                m_bSwitchS0 = buffer[0x03] == 1;
+                m_bSwitchS5 = buffer[0x04] == 1;
+            }
+        }
+
+        // The OLED and ROTATE check boxes of the three tabs, each writing to its own tab's panel.
+        private void WriteTabDisplaySetting(CheckBox checkBox, byte item, bool enable)
+        {
+            if (checkBox == CheckBox_Switch_aioOLED || checkBox == CheckBox_Switch_aioRotate)
+                SaveAIO_Settings_toFW(item, enable ? 1 : 0, 0, 0);
+            else if (checkBox == CheckBox_Switch_MB2OLED || checkBox == CheckBox_Switch_MB2Rotate)
+                WriteDisplaySetting(0x0B15, 0x18BB, item, enable);
+            else
+                WriteDisplaySetting(0x0B05, 0x1872, item, enable);
+        }
+
+        private void CheckBtn_SwitchOnOff_Click(object sender, RoutedEventArgs e)
+        {
+            CheckBox checkBox = (CheckBox)sender;
+            m_bSwitchOnOff = checkBox.IsChecked.Value;
+            WriteSetting("OnOff", m_bSwitchOnOff);
+            WriteTabDisplaySetting(checkBox, 0x01, m_bSwitchOnOff);
+        }
+
+        private void CheckBtn_SwitchRotate_Click(object sender, RoutedEventArgs e)
+        {
+            CheckBox checkBox = (CheckBox)sender;
+            m_bSwitchRotate = checkBox.IsChecked.Value;
+            WriteSetting("Rotate", m_bSwitchRotate);
+            WriteTabDisplaySetting(checkBox, 0x02, m_bSwitchRotate);
+        }
+
+        public void ApplyS0Settings(bool enable)
+        {
+            m_bSwitchS0 = enable;
+            WriteSetting("S0", enable);
+            WriteDisplaySetting(0x0B05, 0x1872, 0x03, enable);
+        }
+
+        public void ApplyS5Settings(bool enable)
+        {
+            m_bSwitchS5 = enable;
+            WriteSetting("S5", enable);
+            WriteDisplaySetting(0x0B05, 0x1872, 0x04, enable);
+        }
+
+        // OLED2's working state is its on/off switch.
+        public void ApplyOledOnOffSettings(bool enable)
+        {
+            m_bSwitchS0 = enable;
+            m_bSwitchOnOff = enable;
+            WriteSetting("S0", enable);
+            WriteSetting("OnOff", enable);
+            WriteDisplaySetting(0x0B05, 0x1872, 0x01, enable);
+            CheckBox_Switch_OLED.IsChecked = enable;
+        }
+
+        public void ApplyOled_S5_OnOffSettings(bool enable)
+        {
+            ApplyS5Settings(enable);
+        }
+
+        // The AIO cooler's internal USB drive (its model names RYU, as the RYU_GIF1.gif uploaded there): its root, "E:", into path.
+        void GetHardDisks()
+        {
+            try
+            {
+                ManagementObjectSearcher searcher = new ManagementObjectSearcher("SELECT * FROM Win32_DiskDrive WHERE InterfaceType='USB'");
+                foreach (ManagementObject drive in searcher.Get())
+                {
+                    if (!Convert.ToString(drive["Model"]).Contains("RYU"))
+                        continue;
+
+                    foreach (ManagementObject partition in drive.GetRelated("Win32_DiskPartition"))
+                    {
+                        foreach (ManagementObject disk in partition.GetRelated("Win32_LogicalDisk"))
+                        {
+                            path = disk["DeviceID"].ToString();
+                            OutputDebugString("[LiveDash] AIO drive " + path);
+                            return;
+                        }
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                OutputDebugString("[LiveDash] " + ex.Message.ToString());
             }
         }
 

@@ -629,6 +629,27 @@ namespace LiveDash_UI
             WindowState = WindowState.Minimized;
         }
 
+        private void TopTab_Btn_Click(object sender, RoutedEventArgs e)
+        {
+            Button tab = (Button)sender;
+
+            Livedash_UI.Visibility = tab == TabBtn_Livedash ? Visibility.Visible : Visibility.Hidden;
+            AIO_UI.Visibility = tab == TabBtn_AIO ? Visibility.Visible : Visibility.Hidden;
+            MB2_UI.Visibility = tab == TabBtn_MB2 ? Visibility.Visible : Visibility.Hidden;
+
+            // open the tab's first visible group
+            if (tab == TabBtn_Livedash)
+                Group_Btn_Click(Btn_HW, null);
+            else if (tab == TabBtn_MB2)
+                Group_Btn_Click(MB2_Btn_HW, null);
+            else if (AIO_Btn_HW.Visibility == Visibility.Visible)
+                Group_Btn_Click(AIO_Btn_HW, null);
+            else if (AIO_Btn_PG.Visibility == Visibility.Visible)
+                Group_Btn_Click(AIO_Btn_PG, null);
+            else
+                Group_Btn_Click(AIO_Btn_Lighting, null);
+        }
+
         private void Group_Btn_Click(object sender, RoutedEventArgs e)
         {
             Button group = (Button)sender;

@@ -681,6 +681,102 @@ namespace LiveDash_UI
 
 
         }
+        // The banner templates: Livedash RadioBtn_1..3 (text_jpg 0x0D, 14, 15), AIO RadioBtn_Text1..3 and MB2 MB2_RadioBtn_Text1..3.
+        private void RadioBtn_TEXT_Click(object sender, RoutedEventArgs e)
+        {
+            RadioButton btn = (RadioButton)sender;
+            string number = btn.Name.Substring(btn.Name.Length - 1);
+
+            btn.IsChecked = true;
+            Btn_Apply.IsEnabled = true;
+
+            if (btn.Name.StartsWith("MB2_"))
+            {
+                MB2_Image_Png.Source = new BitmapImage(new Uri("pack://siteoforigin:,,,/Resource//Rog/TextJpg/bg" + number + "_n.png"));
+            }
+            else if (btn.Name.StartsWith("RadioBtn_Text"))
+            {
+                AIO_Image_Png.Source = new BitmapImage(new Uri("pack://siteoforigin:,,,/Resource//Elvavel/TextJpg/bg" + number + "_n.png"));
+            }
+            else
+            {
+                m_Icon_Value = (byte)(0x0C + int.Parse(number));
+                Image_Png.Source = new BitmapImage(new Uri("pack://siteoforigin:,,,/Resource/" + m_StyleFolder + "/TextJpg/textver" + number + ".png"));
+            }
+        }
+        private void TextBox_Text_Edit_TextChanged(object sender, TextChangedEventArgs e)
+        {
+            TextBox textBox = (TextBox)sender;
+            if (textBox == MB2_TextBox_Text_Edit)
+                MB2_TextBlock_Text_count.Text = textBox.Text.Length.ToString();
+            else
+                TextBlock_count.Text = textBox.Text.Length.ToString();
+            Btn_Apply.IsEnabled = true;
+        }
+        private void AIO_TextBox_Text_Edit_TextChanged(object sender, TextChangedEventArgs e)
+        {
+            TextBlock_Text_count.Text = AIO_TextBox_Text_Edit.Text.Length.ToString();
+            Btn_Apply.IsEnabled = true;
+        }
+        // The effect number of each combo entry, as SetLightingDefault reads it back.
+        private static readonly int[] LedEffectOfIndex = { 1, 2, 3, 4, 5, 10, 0 };
+        private List<string> LoadComboBoxData()
+        {
+            return new List<string> { "Static", "Breathing", "Flash", "Color Cycle", "Rainbow", "Comet", "Off" };
+        }
+        private void LED_Effect_Cb_SelectionChanged(object sender, SelectionChangedEventArgs e)
+        {
+            index = LedEffectOfIndex[LED_Effect_comboBox.SelectedIndex];
+
+            color_Picker_canvas.Visibility = (index == 1 || index == 2 || index == 3 || index == 10) ? Visibility.Visible : Visibility.Hidden;
+            colorCycle_canvas.Visibility = index == 4 ? Visibility.Visible : Visibility.Hidden;
+            Rainbow_canvas.Visibility = index == 5 ? Visibility.Visible : Visibility.Hidden;
+            off_canvas.Visibility = index == 0 ? Visibility.Visible : Visibility.Hidden;
+            Btn_Apply.IsEnabled = true;
+        }
+        private void OnTextChanged_Static(object sender, TextChangedEventArgs e)
+        {
+            m_colorR = ucColorR_Static.getValue();
+            m_colorG = ucColorG_Static.getValue();
+            m_colorB = ucColorB_Static.getValue();
+            SetHSLParamsFromRGB(m_colorR, m_colorG, m_colorB);
+            Btn_Apply.IsEnabled = true;
+        }
+        private void SetHSLParamsFromRGB(int r, int g, int b)
+        {
+            double h = 0, s = 0, l = 0;
+            ucColorPicker_Static.RGBtoHSL(r, g, b);
+            ucColorPicker_Static.RGBtoHSL(r, g, b, ref h, ref s, ref l);
+
+            ucColorH_Static.setValue(Math.Round(h));
+            ucColorS_Static.setValue((int)Math.Round(s * 100));
+            ucColorL_Static.setValue((int)Math.Round(l * 100));
+            TbStaticHue.Text = Math.Round(h).ToString();
+            slider_S.Value = s * 100;
+            slider_B.Value = l * 100;
+        }
+        private void rgbButton_Click(object sender, RoutedEventArgs e)
+        {
+            Button btn = (Button)sender;
+            ucColorR_Static.setValue(btn == BtnStaticImglight_r ? 255 : 0);
+            ucColorG_Static.setValue(btn == BtnStaticImglight_g ? 255 : 0);
+            ucColorB_Static.setValue(btn == BtnStaticImglight_b ? 255 : 0);
+        }
+        private void clockwise_Click(object sender, RoutedEventArgs e)
+        {
+            Button btn = (Button)sender;
+            m_direction = btn == clockwise ? 1 : 0;
+            clockwise.Tag = m_direction == 1 ? "Click" : "";
+            counterClockwise.Tag = m_direction == 0 ? "Click" : "";
+            WritePrivateProfileString("AIO_Settings", "LED DIR", m_direction.ToString(), m_szAppSettingIni);
+            Btn_Apply.IsEnabled = true;
+        }
+        // SetLightingDefault calls it with an int as sender: the slider itself is read.
+        private void ButtonResponse_ValueChange(object sender, RoutedPropertyChangedEventArgs<double> e)
+        {
+            m_SpeedButtonResponse = 4 - (int)SdButtonResponse.Value;
+            Btn_Apply.IsEnabled = true;
+        }
         #endregion
     }
 }

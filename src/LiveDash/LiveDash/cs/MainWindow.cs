@@ -1,5 +1,6 @@
 using Microsoft.Win32;
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.IO;
 using System.Linq;
@@ -776,6 +777,46 @@ namespace LiveDash_UI
                     }
                 }
                 Btn_Apply.IsEnabled = false;
+            }
+        }
+
+        // The numbers the profile carries for the preloaded images, as ParsingProfileXML reads them back.
+        private static readonly Dictionary<string, int> AIOGifFileIndex = new Dictionary<string, int> { { "ROG Logo", 0 }, { "ROG Logo Red", 1 }, { "ROG Logo White", 3 }, { "ROG Logo Only", 4 } };
+        private static readonly Dictionary<string, int> AIOJpgFileIndex = new Dictionary<string, int> { { "ROG Logo", 0 }, { "ROG Logo Red", 1 }, { "ROG Logo White", 2 }, { "ROG Logo Only", 3 } };
+        private static readonly Dictionary<string, int> MB2FileIndex = new Dictionary<string, int> { { "Dominus Logo", 0 }, { "AURA Logo", 1 }, { "ROG Logo", 2 } };
+
+        // fileIndex from the checked preloaded item: type 0 the AIO tab (GIF items first, then JPG), type 1 the MB2 tab
+        private void PicFileIndex(int type)
+        {
+            if (type == 0)
+            {
+                foreach (AIOPGGroupItem item in listAIOPGGroupItem2)
+                {
+                    if (item.Btn_Item.IsChecked == true)
+                    {
+                        fileIndex = AIOGifFileIndex[item.TextBlock_GifName.Text];
+                        return;
+                    }
+                }
+                foreach (AIOPGGroupItem item in listAIOPGGroupItem)
+                {
+                    if (item.Btn_Item.IsChecked == true)
+                    {
+                        fileIndex = AIOJpgFileIndex[item.TextBlock_GifName.Text];
+                        return;
+                    }
+                }
+            }
+            else if (type == 1)
+            {
+                foreach (MB2PGGroupItem item in listMB2PGGroupItem2.Concat(listMB2PGGroupItem))
+                {
+                    if (item.Btn_Item.IsChecked == true)
+                    {
+                        fileIndex = MB2FileIndex[item.TextBlock_GifName.Text];
+                        return;
+                    }
+                }
             }
         }
 

@@ -489,7 +489,7 @@ namespace LiveDash_UI
             //1번 텍스트 박스
             if (tb == Tb_Test01)
             {
-                MainWindow.CurrentMain.AIO_TextBlock_text1.Text = Tb_Test01.Text;
+                MainWindow.CurrentMain.MB2_TextBlock_text1.Text = Tb_Test01.Text;
 
                 //커서 옮기기_A
                 if ((Tb_Test01.Text.Length >= MAX) && (!(m_bTb01)) && (Tb_Test01.Text.Length != MAX))
@@ -540,7 +540,7 @@ namespace LiveDash_UI
             //2번 텍스트 박스
             if (tb == Tb_Test02)
             {
-                MainWindow.CurrentMain.AIO_TextBlock_text2.Text = Tb_Test02.Text;
+                MainWindow.CurrentMain.MB2_TextBlock_text2.Text = Tb_Test02.Text;
                 //커서 옮기기
                 if ((Tb_Test02.Text.Length >= MAX) && (!(m_bTb02)) && (Tb_Test02.Text.Length != MAX))
                 {
@@ -587,7 +587,7 @@ namespace LiveDash_UI
             //3번 텍스트 박스
             if (tb == Tb_Test03)
             {
-                MainWindow.CurrentMain.AIO_TextBlock_text3.Text = Tb_Test03.Text;
+                MainWindow.CurrentMain.MB2_TextBlock_text3.Text = Tb_Test03.Text;
                 //커서 옮기기
                 if ((Tb_Test03.Text.Length >= MAX) && (!(m_bTb03)) && (Tb_Test03.Text.Length != MAX))
                 {
@@ -638,7 +638,7 @@ namespace LiveDash_UI
             //4번 텍스트 박스
             if (tb == Tb_Test04)
             {
-                MainWindow.CurrentMain.AIO_TextBlock_text4.Text = Tb_Test04.Text;
+                MainWindow.CurrentMain.MB2_TextBlock_text4.Text = Tb_Test04.Text;
 
                 //커서 옮기기
                 if ((Tb_Test04.Text.Length >= MAX) && (!(m_bTb04)) && (Tb_Test04.SelectionStart != Tb_Test04.Text.Length) && (!(m_bMAX04)))

@@ -126,6 +126,20 @@ namespace LiveDash_UI
             }
         }
 
+        // The AIO panel's boot image and display items: data {item, enable, source, index}, command 0x5C.
+        public void SaveAIO_Settings_toFW(int item, int enable, int source, byte index)
+        {
+            Byte[] data = new byte[256];
+            data[0] = (byte)item;
+            data[1] = (byte)enable;
+            data[2] = (byte)source;
+            data[3] = index;
+            if (CheckDevice(0x0B15, 0x1887))
+                WriteCommand(0x0B15, 0x1887, 0x5C, data);
+            else if (CheckDevice(0x0B15, 0x18AE))
+                WriteCommand(0x0B15, 0x18AE, 0x5C, data);
+        }
+
         void ComService_Oled_RestoreLastProfile()
         {
             try
