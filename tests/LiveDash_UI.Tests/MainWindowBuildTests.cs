@@ -1,0 +1,62 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Text.RegularExpressions;
+using Xunit;
+
+namespace LiveDash_UI.Tests
+{
+    public class MainWindowBuildTests
+    {
+        private static string Src(string path)
+        {
+            string dir = AppContext.BaseDirectory;
+            while (!File.Exists(Path.Combine(dir, "src", "LiveDash_UI.csproj")))
+                dir = Path.GetDirectoryName(dir);
+            return Path.Combine(dir, "src", path);
+        }
+
+        // connection id -> the statements of its case, up to its return
+        private static Dictionary<int, string> ReadConnect(string file)
+        {
+            string code = File.ReadAllText(file);
+            string[] parts = Regex.Split(code.Substring(code.IndexOf("switch (connectionId)")), @"\bcase (\d+):");
+            Dictionary<int, string> cases = new Dictionary<int, string>();
+            for (int i = 1; i < parts.Length; i += 2)
+            {
+                string body = parts[i + 1].Substring(0, parts[i + 1].IndexOf("return;"));
+                cases[int.Parse(parts[i])] = string.Join("\n", body.Split('\n').Select(l => l.Trim()).Where(l => l.Length > 0 && !l.StartsWith("#line")));
+            }
+            return cases;
+        }
+
+        // The committed Connect is the one that runs: MainWindow.xaml must number the same elements the same way,
+        // or on Windows a control lands in the wrong field and the window fails to open.
+        [Fact]
+        public void MainWindowXamlConnectsEveryElementAsTheCommittedConnectDoes()
+        {
+            Dictionary<int, string> committed = ReadConnect(Src(Path.Combine("Livedash_Customize", "MainWindow.g.cs")));
+            string generatedFile = Directory.GetFiles(Src("obj"), "MainWindow.g.cs", SearchOption.AllDirectories).OrderBy(File.GetLastWriteTimeUtc).Last();
+            Dictionary<int, string> generated = ReadConnect(generatedFile);
+
+            Assert.Equal(229, committed.Count);
+            Assert.Equal(committed.Keys, generated.Keys);
+            foreach (int id in committed.Keys)
+                Assert.True(committed[id] == generated[id], "connection " + id + ":\n" + committed[id] + "\n--- MainWindow.xaml gives ---\n" + generated[id]);
+        }
+
+        // The code loads its art from beside the exe, from Resource/Rog or Resource/HM as the board's style says.
+        [Fact]
+        public void TheBuildPutsTheSameArtForBothStylesBesideTheExe()
+        {
+            string resource = Path.Combine(Path.GetDirectoryName(Src(Path.Combine("bin", "Debug", "net48", "LiveDash_UI.exe"))), "Resource");
+            Func<string, string[]> files = style => Directory.GetFiles(Path.Combine(resource, style), "*", SearchOption.AllDirectories)
+                .Select(f => Path.GetRelativePath(Path.Combine(resource, style), f)).Where(f => !f.EndsWith(".ico")).OrderBy(f => f).ToArray();
+
+            Assert.Contains(Path.Combine("PG", "rog_logo.gif"), files("Rog"));
+            Assert.Equal(files("Rog"), files("HM"));
+            Assert.True(File.Exists(Path.Combine(resource, "Elvavel", "TextJpg", "bg3_n.png")));
+        }
+    }
+}
