@@ -50,7 +50,7 @@ namespace LiveDash_UI.Tests
         [Fact]
         public void TheBuildPutsTheSameArtForBothStylesBesideTheExe()
         {
-            string resource = Path.Combine(Path.GetDirectoryName(Src(Path.Combine("bin", "Debug", "net48", "LiveDash_UI.exe"))), "Resource");
+            string resource = Src(Path.Combine("bin", "Debug", "net48", "Resource"));
             Func<string, string[]> files = style => Directory.GetFiles(Path.Combine(resource, style), "*", SearchOption.AllDirectories)
                 .Select(f => Path.GetRelativePath(Path.Combine(resource, style), f)).Where(f => !f.EndsWith(".ico")).OrderBy(f => f).ToArray();
 
