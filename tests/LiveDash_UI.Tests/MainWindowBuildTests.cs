@@ -46,6 +46,21 @@ namespace LiveDash_UI.Tests
                 Assert.True(committed[id] == generated[id], "connection " + id + ":\n" + committed[id] + "\n--- MainWindow.xaml gives ---\n" + generated[id]);
         }
 
+        // SetDefault and the click handlers compare these Tags at start, before any code sets them: with no Tag the
+        // window throws in its constructor.
+        [Fact]
+        public void EveryButtonWhoseTagTheCodeComparesHasATagInTheLayout()
+        {
+            string layout = File.ReadAllText(Src("MainWindow.xaml"));
+            string code = string.Join("\n", Directory.GetFiles(Src(""), "*.cs", SearchOption.AllDirectories).Select(File.ReadAllText));
+            string[] names = Regex.Matches(code, @"\b(\w+)\.Tag\.Equals\(").Select(m => m.Groups[1].Value).Distinct()
+                .Where(n => layout.Contains("x:Name=\"" + n + "\"")).ToArray();
+
+            Assert.Contains("Btn_HW", names);
+            foreach (string name in names)
+                Assert.Matches("x:Name=\"" + name + "\"[^>]* Tag=\"", layout);
+        }
+
         // The code loads its art from beside the exe, from Resource/Rog or Resource/HM as the board's style says.
         [Fact]
         public void TheBuildPutsTheSameArtForBothStylesBesideTheExe()
