@@ -115,7 +115,7 @@ namespace LiveDash_UI {
 
             MainWindow.CurrentMain.m_PgItemCheck = true;
 
-            System.Windows.Controls.RadioButton radioButton = (System.Windows.Controls.RadioButton)sender;
+            System.Windows.Controls.CheckBox radioButton = (System.Windows.Controls.CheckBox)sender;
             if (radioButton.IsChecked == true)
             {
                 radioButton.Tag = "Click";

@@ -59,8 +59,7 @@ namespace LiveDash_UI
                                 TextBlock_FileBrowser3.Text = filename;
                             }
 
-                            Image_Png.Visibility = Visibility.Hidden;
-                            Image_Gif.Visibility = Visibility.Visible;
+                            SetPGPreview(filename);
                             Btn_Apply.IsEnabled = true;
                         }
                         else
@@ -80,8 +79,7 @@ namespace LiveDash_UI
                                     TextBlock_FileBrowser3.Text = filename;
                                 }
 
-                                Image_Png.Visibility = Visibility.Hidden;
-                                Image_Gif.Visibility = Visibility.Visible;
+                                SetPGPreview(filename);
                                 Btn_Apply.IsEnabled = true;
                             }
                             else
