@@ -616,11 +616,11 @@ namespace LiveDash_UI
             if (m_Text1 == "OLED_AIO")
             {
                 if (listTextMB2[0].Contains("bg1"))
-                    RadioBtn_TEXT_Click(RadioBtn_Text1, null);
+                    RadioBtn_TEXT_Click(MB2_RadioBtn_Text1, null);
                 else if (listTextMB2[0].Contains("bg2"))
-                    RadioBtn_TEXT_Click(RadioBtn_Text2, null);
+                    RadioBtn_TEXT_Click(MB2_RadioBtn_Text2, null);
                 else if (listTextMB2[0].Contains("bg3"))
-                    RadioBtn_TEXT_Click(RadioBtn_Text3, null);
+                    RadioBtn_TEXT_Click(MB2_RadioBtn_Text3, null);
 
                 TextBox_Limit3.uc_TextBox_Limit.Tb_Test01.Text = listTextMB2[1];
                 TextBox_Limit3.uc_TextBox_Limit.Tb_Test02.Text = listTextMB2[2];
