@@ -61,6 +61,26 @@ namespace LiveDash_UI.Tests
                 Assert.Matches("x:Name=\"" + name + "\"[^>]* Tag=\"", layout);
         }
 
+        // APPLY branches on these choices, and no code makes one at start: each tab starts on Preloaded animation with
+        // the custom file boxes disabled, as RadioBtn_PG_Click leaves it, and on banner template 1, which m_Icon_Value
+        // and the previews start on.
+        [Fact]
+        public void EachTabStartsOnAChoiceThatApplyCanSend()
+        {
+            string layout = File.ReadAllText(Src("MainWindow.xaml"));
+            Func<string, string, bool> has = (name, attribute) => Regex.IsMatch(layout, "x:Name=\"" + name + "\"[^>]* " + attribute);
+
+            foreach (string tab in new[] { "", "AIO_", "MB2_" })
+            {
+                Assert.True(has(tab + "RadioBtn_PreAni", "IsChecked=\"True\""), tab + "RadioBtn_PreAni");
+                Assert.False(has(tab + "RadioBtn_CusImg", "IsChecked=\"True\""), tab + "RadioBtn_CusImg");
+                Assert.True(has(tab + "Btn_FileBrowser", "IsEnabled=\"False\""), tab + "Btn_FileBrowser");
+                Assert.True(has(tab + "TextBlock_FileBrowser", "IsEnabled=\"False\""), tab + "TextBlock_FileBrowser");
+                Assert.True(has(tab == "" ? "RadioBtn_1" : tab.Replace("AIO_", "") + "RadioBtn_Text1", "IsChecked=\"True\""), tab + "template 1");
+            }
+            Assert.True(has("AIO_CheckBtn_Root", "IsEnabled=\"False\"") && has("MB2_CheckBtn_Root", "IsEnabled=\"False\""));
+        }
+
         // The code loads its art from beside the exe, from Resource/Rog or Resource/HM as the board's style says.
         [Fact]
         public void TheBuildPutsTheSameArtForBothStylesBesideTheExe()
