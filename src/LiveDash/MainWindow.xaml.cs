@@ -318,6 +318,7 @@ namespace LiveDash_UI
 
         // Display settings go to a panel as WriteCommand(vid, pid, 0x5C, data), data[0] the item and data[1] its value (1 on, 0 off):
         // 0x01 OLED on/off, 0x02 rotate, 0x03 shown in the working state (S0), 0x04 shown in sleep or soft-off (S5), 0x10 boot image.
+        // OLED2's working state (S0) is its on/off item 0x01.
         // ReadCommand(vid, pid, 2, data, buffer) with data[0] = 0x5C reads them back, buffer[item] holding each.
         private void WriteDisplaySetting(int nDeviceVID, int nDevicePID, byte item, bool enable)
         {
@@ -362,7 +363,7 @@ namespace LiveDash_UI
 
             if (ReadCommand(0x0B05, 0x1872, 2, data, buffer))
             {
-                m_bSwitchS0 = buffer[0x03] == 1;
+                m_bSwitchS0 = buffer[m_bOLED2_Device ? 0x01 : 0x03] == 1;
                 m_bSwitchS5 = buffer[0x04] == 1;
             }
         }
