@@ -17,6 +17,12 @@ namespace LiveDash_UI.Tests
             return Path.Combine(dir, "src", path);
         }
 
+        // The start tag of the element named name in the layout holds attribute.
+        private static bool LayoutGives(string layout, string name, string attribute)
+        {
+            return Regex.IsMatch(layout, "x:Name=\"" + name + "\"[^>]* " + attribute);
+        }
+
         // connection id -> the statements of its case, up to its return
         private static Dictionary<int, string> ReadConnect(string file)
         {
@@ -58,7 +64,7 @@ namespace LiveDash_UI.Tests
 
             Assert.Contains("Btn_HW", names);
             foreach (string name in names)
-                Assert.Matches("x:Name=\"" + name + "\"[^>]* Tag=\"", layout);
+                Assert.True(LayoutGives(layout, name, "Tag=\""), name);
         }
 
         // APPLY branches on these choices, and no code makes one at start: each tab starts on Preloaded animation with
@@ -68,17 +74,17 @@ namespace LiveDash_UI.Tests
         public void EachTabStartsOnAChoiceThatApplyCanSend()
         {
             string layout = File.ReadAllText(Src("MainWindow.xaml"));
-            Func<string, string, bool> has = (name, attribute) => Regex.IsMatch(layout, "x:Name=\"" + name + "\"[^>]* " + attribute);
 
             foreach (string tab in new[] { "", "AIO_", "MB2_" })
             {
-                Assert.True(has(tab + "RadioBtn_PreAni", "IsChecked=\"True\""), tab + "RadioBtn_PreAni");
-                Assert.False(has(tab + "RadioBtn_CusImg", "IsChecked=\"True\""), tab + "RadioBtn_CusImg");
-                Assert.True(has(tab + "Btn_FileBrowser", "IsEnabled=\"False\""), tab + "Btn_FileBrowser");
-                Assert.True(has(tab + "TextBlock_FileBrowser", "IsEnabled=\"False\""), tab + "TextBlock_FileBrowser");
-                Assert.True(has(tab == "" ? "RadioBtn_1" : tab.Replace("AIO_", "") + "RadioBtn_Text1", "IsChecked=\"True\""), tab + "template 1");
+                Assert.True(LayoutGives(layout, tab + "RadioBtn_PreAni", "IsChecked=\"True\""), tab + "RadioBtn_PreAni");
+                Assert.False(LayoutGives(layout, tab + "RadioBtn_CusImg", "IsChecked=\"True\""), tab + "RadioBtn_CusImg");
+                Assert.True(LayoutGives(layout, tab + "Btn_FileBrowser", "IsEnabled=\"False\""), tab + "Btn_FileBrowser");
+                Assert.True(LayoutGives(layout, tab + "TextBlock_FileBrowser", "IsEnabled=\"False\""), tab + "TextBlock_FileBrowser");
             }
-            Assert.True(has("AIO_CheckBtn_Root", "IsEnabled=\"False\"") && has("MB2_CheckBtn_Root", "IsEnabled=\"False\""));
+            foreach (string template in new[] { "RadioBtn_1", "RadioBtn_Text1", "MB2_RadioBtn_Text1" })
+                Assert.True(LayoutGives(layout, template, "IsChecked=\"True\""), template);
+            Assert.True(LayoutGives(layout, "AIO_CheckBtn_Root", "IsEnabled=\"False\"") && LayoutGives(layout, "MB2_CheckBtn_Root", "IsEnabled=\"False\""));
         }
 
         // The code loads its art from beside the exe, from Resource/Rog or Resource/HM as the board's style says.
