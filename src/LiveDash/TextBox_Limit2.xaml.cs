@@ -150,13 +150,13 @@ namespace LiveDash_UI
                    
                     
 
-                    int AddToTb02 = 20 - Tb_Test01.Text.Length;
+                    int AddToTb02 = MAX - Tb_Test01.Text.Length;
 
                     int m_ciExistence = Tb_Test02.Text.Length;
 
                     
 
-                    if (Tb_Test02.Text.Length > AddToTb02 && Tb_Test01.Text.Length != MAX)
+                    if (Tb_Test02.Text.Length > AddToTb02 && Tb_Test01.Text.Length < MAX)
                     {
 
                       
@@ -353,11 +353,11 @@ namespace LiveDash_UI
                     string Temp03_before;
                     string Temp03_rear;
 
-                    int AddTo03 = 20 - Tb_Test02.Text.Length;
+                    int AddTo03 = MAX - Tb_Test02.Text.Length;
 
                     int m_ciExistence = Tb_Test03.Text.Length;
 
-                    if (Tb_Test03.Text.Length > AddTo03 && Tb_Test02.Text.Length != MAX)
+                    if (Tb_Test03.Text.Length > AddTo03 && Tb_Test02.Text.Length < MAX)
                     {
                         Temp03_before = Tb_Test03.Text.Substring(0, AddTo03);
 
@@ -530,11 +530,11 @@ namespace LiveDash_UI
                     string Temp04_before;
                     string Temp04_rear;
 
-                    int AddTo04 = 20 - Tb_Test03.Text.Length;
+                    int AddTo04 = MAX - Tb_Test03.Text.Length;
 
                     int m_ciExistence = Tb_Test04.Text.Length;
 
-                    if (Tb_Test04.Text.Length > AddTo04 && Tb_Test03.Text.Length != MAX)
+                    if (Tb_Test04.Text.Length > AddTo04 && Tb_Test03.Text.Length < MAX)
                     {
                         Temp04_before = Tb_Test04.Text.Substring(0, AddTo04);
 
@@ -935,6 +935,9 @@ namespace LiveDash_UI
                     int caretIndex = Tb_Test01.CaretIndex;
                   
                     iCaret_after_01 = Tb_Test01.Text.Substring(Tb_Test01.Text.Length - 1);
+                    // the last character moves on only through full lines: stop where a line can take it
+                    bool bCarry03 = Tb_Test02.Text.Length >= MAX && Tb_Test03.Text.Length >= MAX;
+                    bool bCarry04 = bCarry03 && Tb_Test04.Text.Length >= MAX;
 
                     Tb_Test01.Text = Tb_Test01.Text.Remove(Tb_Test01.Text.Length - 1);
 
@@ -973,7 +976,7 @@ namespace LiveDash_UI
                  
 
 
-                    if (Tb_Test03.Text.Length >= MAX)
+                    if (bCarry03)
                     {
                         m_bMAX03 = true;
 
@@ -993,7 +996,7 @@ namespace LiveDash_UI
                         }
                     }
 
-                    if (Tb_Test04.Text.Length >= MAX)
+                    if (bCarry04)
                     {
                         m_bMAX04 = true;
 
@@ -1045,6 +1048,7 @@ namespace LiveDash_UI
                 {
 
                     iCaret_after_02 = Tb_Test02.Text.Substring(Tb_Test02.Text.Length - 1);
+                    bool bCarry04 = Tb_Test03.Text.Length >= MAX && Tb_Test04.Text.Length >= MAX;
 
                     int caretIndex = Tb_Test02.CaretIndex;
 
@@ -1077,7 +1081,7 @@ namespace LiveDash_UI
                         }
                     }
 
-                    if (Tb_Test04.Text.Length >= MAX)
+                    if (bCarry04)
                     {
                         m_bMAX04 = true;
 

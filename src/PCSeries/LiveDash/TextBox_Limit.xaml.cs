@@ -104,7 +104,7 @@ namespace LiveDash_UI
                     int minus = MAX - Tb_Test01.Text.Length; // biến test // biến check xem có cần phải move nội dung không
                     int iLen = Tb_Test02.Text.Length; // chiều dài của text box trước
 
-                    if (Tb_Test02.Text.Length > minus && Tb_Test01.Text.Length != MAX)
+                    if (Tb_Test02.Text.Length > minus && Tb_Test01.Text.Length < MAX)
                     {
                         string sMove = Tb_Test02.Text.Substring(0, minus); // phần text cần move đi
                         string Move_after = Tb_Test02.Text.Substring(minus); // phần text giữ nguyên
@@ -207,7 +207,7 @@ namespace LiveDash_UI
                     int minus = MAX - Tb_Test02.Text.Length; // biến test // biến check xem có cần phải move nội dung không
                     int iLen = Tb_Test03.Text.Length; // chiều dài của text box trước
 
-                    if (Tb_Test03.Text.Length > minus && Tb_Test02.Text.Length != MAX)
+                    if (Tb_Test03.Text.Length > minus && Tb_Test02.Text.Length < MAX)
                     {
                         string sMove = Tb_Test03.Text.Substring(0, minus); // phần text cần move đi
                         string Move_after = Tb_Test03.Text.Substring(minus); // phần text giữ nguyên
@@ -304,7 +304,7 @@ namespace LiveDash_UI
                     int minus = MAX - Tb_Test03.Text.Length; // biến test // biến check xem có cần phải move nội dung không
                     int iLen = Tb_Test04.Text.Length; // chiều dài của text box trước
 
-                    if (Tb_Test04.Text.Length > minus && Tb_Test03.Text.Length != MAX)
+                    if (Tb_Test04.Text.Length > minus && Tb_Test03.Text.Length < MAX)
                     {
                         string sMove = Tb_Test04.Text.Substring(0, minus); // phần text cần move đi
                         string Move_after = Tb_Test04.Text.Substring(minus); // phần text giữ nguyên
@@ -524,6 +524,9 @@ namespace LiveDash_UI
                 {
                     int iCaret = Tb_Test01.CaretIndex;
                     iCaret_after_01 = Tb_Test01.Text.Substring(Tb_Test01.Text.Length - 1);
+                    // the last character moves on only through full lines: stop where a line can take it
+                    bool bCarry03 = Tb_Test02.Text.Length >= MAX && Tb_Test03.Text.Length >= MAX;
+                    bool bCarry04 = bCarry03 && Tb_Test04.Text.Length >= MAX;
                     Tb_Test01.Text = Tb_Test01.Text.Remove(Tb_Test01.Text.Length - 1);
                     Tb_Test01.SelectionStart = iCaret;
 
@@ -538,7 +541,7 @@ namespace LiveDash_UI
                             m_bMAX02 = true;
                         }
                     }
-                    if (Tb_Test03.Text.Length >= MAX)
+                    if (bCarry03)
                     {
                         m_bMAX03 = true;
                         iCaret_after_03 = Tb_Test03.Text.Substring(Tb_Test03.Text.Length - 1);
@@ -549,7 +552,7 @@ namespace LiveDash_UI
                             m_bMAX03 = true;
                         }
                     }
-                    if (Tb_Test04.Text.Length >= MAX)
+                    if (bCarry04)
                     {
                         m_bMAX04 = true;
                         iCaret_after_04 = Tb_Test04.Text.Substring(Tb_Test04.Text.Length - 1);
@@ -575,6 +578,7 @@ namespace LiveDash_UI
                 if (Tb_Test02.Text.Length >= MAX && !m_bTb02 && Tb_Test02.SelectionStart != Tb_Test02.Text.Length)
                 {
                     iCaret_after_02 = Tb_Test02.Text.Substring(Tb_Test02.Text.Length - 1);
+                    bool bCarry04 = Tb_Test03.Text.Length >= MAX && Tb_Test04.Text.Length >= MAX;
 
                     int iCaret = Tb_Test02.CaretIndex;
                     Tb_Test02.Text = Tb_Test02.Text.Remove(Tb_Test02.Text.Length - 1);
@@ -590,7 +594,7 @@ namespace LiveDash_UI
                             m_bMAX03 = true;
                         }
                     }
-                    if (Tb_Test04.Text.Length >= MAX)
+                    if (bCarry04)
                     {
                         m_bMAX04 = true;
                         iCaret_after_04 = Tb_Test04.Text.Substring(Tb_Test04.Text.Length - 1);

@@ -132,7 +132,7 @@ namespace LiveDash_UI
                     int inow_length_03 = Tb_Test02.Text.Length;
                     
                     //잘라낸 text를 붙여넣기
-                    if ((Tb_Test02.Text.Length > inow_length_02) && (Tb_Test01.Text.Length != MAX))
+                    if ((Tb_Test02.Text.Length > inow_length_02) && (Tb_Test01.Text.Length < MAX))
                     {
                         string mystr1 = Tb_Test02.Text.Substring(0, inow_length_02);
                         int largeone = Tb_Test02.Text.Length;
@@ -264,7 +264,7 @@ namespace LiveDash_UI
                     int inow_length_04 = Tb_Test03.Text.Length;
                     
                     //잘라낸 text를 붙여넣기
-                    if ((Tb_Test03.Text.Length > inow_length_03) && (Tb_Test02.Text.Length != MAX))
+                    if ((Tb_Test03.Text.Length > inow_length_03) && (Tb_Test02.Text.Length < MAX))
                     {
                         string mystr1 = Tb_Test03.Text.Substring(0, inow_length_03);
                         int largeone = Tb_Test03.Text.Length;
@@ -387,7 +387,7 @@ namespace LiveDash_UI
                     int inow_length_05 = Tb_Test04.Text.Length;
                     
                     //잘라낸 text를 붙여넣기
-                    if ((Tb_Test04.Text.Length > inow_length_04) && (Tb_Test03.Text.Length != MAX))
+                    if ((Tb_Test04.Text.Length > inow_length_04) && (Tb_Test03.Text.Length < MAX))
                     {
                         string mystr1 = Tb_Test04.Text.Substring(0, inow_length_04);
                         int largeone = Tb_Test04.Text.Length;
@@ -675,6 +675,9 @@ namespace LiveDash_UI
                 {
                     int index1 = Tb_Test01.CaretIndex;
                     iCaret_after_01 = Tb_Test01.Text.Substring(Tb_Test01.Text.Length - 1);
+                    // the last character moves on only through full lines: stop where a line can take it
+                    bool bCarry03 = Tb_Test02.Text.Length >= MAX && Tb_Test03.Text.Length >= MAX;
+                    bool bCarry04 = bCarry03 && Tb_Test04.Text.Length >= MAX;
 
                     Tb_Test01.Text = Tb_Test01.Text.Remove(Tb_Test01.Text.Length - 1);
 
@@ -696,7 +699,7 @@ namespace LiveDash_UI
 
                     }
 
-                    if(Tb_Test03.Text.Length >= MAX)
+                    if(bCarry03)
                     {
                         m_bMAX03 = true;
                         iCaret_after_03 = Tb_Test03.Text.Substring(Tb_Test03.Text.Length - 1);
@@ -709,7 +712,7 @@ namespace LiveDash_UI
                         }
                     }
 
-                    if(Tb_Test04.Text.Length >= MAX)
+                    if(bCarry04)
                     {
                         m_bMAX04 = true;
                         iCaret_after_04 = Tb_Test04.Text.Substring(Tb_Test04.Text.Length - 1);
@@ -739,6 +742,7 @@ namespace LiveDash_UI
                 if ((Tb_Test02.Text.Length >= MAX) && (!(m_bTb02)) && (Tb_Test02.SelectionStart != Tb_Test02.Text.Length))
                 {
                     iCaret_after_02 = Tb_Test02.Text.Substring(Tb_Test02.Text.Length - 1);
+                    bool bCarry04 = Tb_Test03.Text.Length >= MAX && Tb_Test04.Text.Length >= MAX;
                     int index2 = Tb_Test02.CaretIndex;
 
                     Tb_Test02.Text = Tb_Test02.Text.Remove(Tb_Test02.Text.Length - 1);
@@ -758,7 +762,7 @@ namespace LiveDash_UI
                         }
                     }
 
-                    if(Tb_Test04.Text.Length >= MAX)
+                    if(bCarry04)
                     {
                         m_bMAX04 = true;
                         iCaret_after_04 = Tb_Test04.Text.Substring(Tb_Test04.Text.Length - 1);
