@@ -61,6 +61,11 @@ public NumericUpDown()
 #endregion 
 	private void OnMouseWheel(object sender, MouseWheelEventArgs e)
 	{
+		int iCurrent;
+		if( ! int.TryParse( tbColor.Text, out iCurrent ) )
+		{
+			tbColor.Text = ( 0 ).ToString();
+		}
 		if( e.Delta > 0 )
 		{
 			if( Convert.ToInt32( tbColor.Text ) >= NumericUpDown.MAX )

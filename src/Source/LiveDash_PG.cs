@@ -299,7 +299,7 @@ namespace LiveDash_UI {
 
             //ico.
             if (res.Contains("Rog") == true) Icon = new BitmapImage(new Uri("pack://siteoforigin:,,,/Resource/Rog/oled_icon_rog.ico"));
-            else Icon = new BitmapImage(new Uri("pack://siteoforigin:,,,/Resource/Rog/oled_icon_rog.ico"));
+            else Icon = new BitmapImage(new Uri("pack://siteoforigin:,,,/Resource/HM/oled_icon_hm.ico"));
 
             InitializeComponent();
 
@@ -417,7 +417,7 @@ namespace LiveDash_UI {
 
             //ico.
             if (res.Contains("Rog") == true) Icon = new BitmapImage(new Uri("pack://siteoforigin:,,,/Resource/Rog/oled_icon_rog.ico"));
-            else Icon = new BitmapImage(new Uri("pack://siteoforigin:,,,/Resource/Rog/oled_icon_rog.ico"));
+            else Icon = new BitmapImage(new Uri("pack://siteoforigin:,,,/Resource/HM/oled_icon_hm.ico"));
 
             InitializeComponent();
 

@@ -565,12 +565,11 @@ namespace LiveDash_UI
         /// 通知飽和度在0至100％範圍內
         /// 本類將被更新為RGB色彩緩衝區轉換
         /// </summary>
-        public ColorElements HSLtoRGB()
+        public ColorElements HSLtoRGB(Point oCenter)
         {
             ColorElements argbColorTemp = new ColorElements();
 
-            //圈中心為三角形的紅色內頂點
-            Point oCenter = new Point(0, 0);
+            //oCenter: the pointer in the triangle, in TriangleGrid's coordinates
 
             //計算紅色輪角度比例色彩空間基準
             double aH = ((ColorWheelSlider.Value % 360) / 360);
@@ -864,7 +863,7 @@ namespace LiveDash_UI
                 Point currentPosition = e.GetPosition(selectEllipse);
 
                 //根据HSL计算Triangle内的颜色
-                triangleColor = HSLtoRGB();
+                triangleColor = HSLtoRGB(currentPosition);
 
 
             }
@@ -889,7 +888,7 @@ namespace LiveDash_UI
                 if (TriangleGrid.InputHitTest(pointInGrid) != null)
                 {
                     //根据HSL计算Triangle内的颜色
-                    triangleColor = HSLtoRGB();
+                    triangleColor = HSLtoRGB(pointInGrid);
 
                 }
             }
