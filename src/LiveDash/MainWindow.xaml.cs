@@ -374,7 +374,7 @@ namespace LiveDash_UI
             if (checkBox == CheckBox_Switch_aioOLED || checkBox == CheckBox_Switch_aioRotate)
                 SaveAIO_Settings_toFW(item, enable ? 1 : 0, 0, 0);
             else if (checkBox == CheckBox_Switch_MB2OLED || checkBox == CheckBox_Switch_MB2Rotate)
-                WriteDisplaySetting(0x0B15, 0x18BB, item, enable);
+                WriteDisplaySetting(0x0B05, 0x18BB, item, enable);
             else
                 WriteDisplaySetting(0x0B05, 0x1872, item, enable);
         }

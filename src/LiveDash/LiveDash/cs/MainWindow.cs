@@ -116,7 +116,7 @@ namespace LiveDash_UI
                             AIO_TextBlock_FileBrowser.Text = TempString;
                             byte[] buffer = new byte[256];
                             buffer[0] = 0x80;
-                            WriteCommand(0xB15, 0x1887, 0x60, buffer);
+                            WriteCommand(0x0B05, 0x1887, 0x60, buffer);
                         }
                         Btn_Apply.IsEnabled = true;
 
@@ -1009,13 +1009,13 @@ namespace LiveDash_UI
                 buffer[4] = 0x43; //C
                 buffer[5] = 0x54; //T
                 buffer[6] = 0xFF; // USB Reset
-                if(CheckDevice(0xB15, 0x1887))
+                if(CheckDevice(0x0B05, 0x1887))
                 {
-                    WriteCommand(0xB15, 0x1887, 0x11, buffer);
+                    WriteCommand(0x0B05, 0x1887, 0x11, buffer);
                 }
-                else if(CheckDevice(0xB15, 0x18A6))
+                else if(CheckDevice(0x0B05, 0x18A6))
                 {
-                    WriteCommand(0xB15, 0x18A6, 0x11, buffer);
+                    WriteCommand(0x0B05, 0x18A6, 0x11, buffer);
                 }                
             }
         }

@@ -80,7 +80,7 @@ namespace LiveDash_UI
                     }
                     else if (tDevice == 0x20)
                     {
-                        if (CheckDevice(0x0B15, 0x18BB))
+                        if (CheckDevice(0x0B05, 0x18BB))
                         {
                             m_bOLED3_Device = true;
                         }
@@ -109,16 +109,16 @@ namespace LiveDash_UI
         public void ApplyGifHandler()
         {
             {
-                if (CheckDevice(0x0B15, 0x1887))
-                    WriteFileToFW(1, 0x0B15, 0x1887, SelectGifPath.ToCharArray(), SelectGifPath.Length);
-                else if (CheckDevice(0x0B15, 0x18AE))
-                    WriteFileToFW(1, 0x0B15, 0x18AE, SelectGifPath.ToCharArray(), SelectGifPath.Length);
+                if (CheckDevice(0x0B05, 0x1887))
+                    WriteFileToFW(1, 0x0B05, 0x1887, SelectGifPath.ToCharArray(), SelectGifPath.Length);
+                else if (CheckDevice(0x0B05, 0x18AE))
+                    WriteFileToFW(1, 0x0B05, 0x18AE, SelectGifPath.ToCharArray(), SelectGifPath.Length);
                 if (bSet2Default)
                 {
-                    if (CheckDevice(0x0B15, 0x1887))
-                        WriteFileToFW(2, 0x0B15, 0x1887, SelectGifPath.ToCharArray(), SelectGifPath.Length);
-                    else if (CheckDevice(0x0B15, 0x18AE))
-                        WriteFileToFW(2, 0x0B15, 0x18AE, SelectGifPath.ToCharArray(), SelectGifPath.Length);
+                    if (CheckDevice(0x0B05, 0x1887))
+                        WriteFileToFW(2, 0x0B05, 0x1887, SelectGifPath.ToCharArray(), SelectGifPath.Length);
+                    else if (CheckDevice(0x0B05, 0x18AE))
+                        WriteFileToFW(2, 0x0B05, 0x18AE, SelectGifPath.ToCharArray(), SelectGifPath.Length);
                     SaveAIO_Settings_toFW(16, 1, 1, 2);
                 }
                 bSet2Default = false;
@@ -134,10 +134,10 @@ namespace LiveDash_UI
             data[1] = (byte)enable;
             data[2] = (byte)source;
             data[3] = index;
-            if (CheckDevice(0x0B15, 0x1887))
-                WriteCommand(0x0B15, 0x1887, 0x5C, data);
-            else if (CheckDevice(0x0B15, 0x18AE))
-                WriteCommand(0x0B15, 0x18AE, 0x5C, data);
+            if (CheckDevice(0x0B05, 0x1887))
+                WriteCommand(0x0B05, 0x1887, 0x5C, data);
+            else if (CheckDevice(0x0B05, 0x18AE))
+                WriteCommand(0x0B05, 0x18AE, 0x5C, data);
         }
 
         void ComService_Oled_RestoreLastProfile()
@@ -405,7 +405,7 @@ namespace LiveDash_UI
             if (m_bOLED2_Device)
             {
                 StructPG itemPG;
-                if (CheckDevice(0x0B15, 0x18A5))
+                if (CheckDevice(0x0B05, 0x18A5))
                 {
                     itemPG.Name = "ROG";
                     itemPG.Path = assetsPath + "rog_logo2.gif";
