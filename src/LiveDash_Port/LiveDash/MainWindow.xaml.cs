@@ -417,7 +417,7 @@ namespace LiveDash_UI
             doc.XmlResolver = null;
             string xmlProfile = "<profiles>" + xml + "</profiles>";
 
-            doc.LoadXml(xml);
+            doc.LoadXml(xmlProfile);
 
             r = doc.SelectSingleNode("profiles/profile"); //for publish
             if (r != null)
@@ -629,11 +629,11 @@ namespace LiveDash_UI
                     }
                     else if (int.Parse(filePath) == 4)
                     {
-                        fileN = "ROG Logo Onle Red";
+                        fileN = "ROG Logo Only Red";
                     }
                     else if (int.Parse(filePath) == 5)
                     {
-                        fileN = "ROG Logo Onle White";
+                        fileN = "ROG Logo Only White";
                     }
                     if (i.Name.Equals(fileN))
                     {

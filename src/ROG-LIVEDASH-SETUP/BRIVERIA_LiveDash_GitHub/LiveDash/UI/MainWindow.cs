@@ -174,7 +174,7 @@ namespace LiveDash_UI
             }
             catch (Exception e)
             {
-
+                this.Dispatcher.BeginInvoke(new Action(() => new PopUpWindow(m_StyleRes, "Warning", "Apply Error. Please retry again.").ShowDialog()));
             }
         }
         void LoadProfile()
