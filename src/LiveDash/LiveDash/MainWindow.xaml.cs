@@ -22,15 +22,15 @@ namespace LiveDash_UI
         private void SetMB2_PGGrid()
         {
             m_GroupMode = "PG";
-            if (AIO_WrapPanel_PG.Children.Count == 0 || AIO_WrapPanel_PG2.Children.Count == 0)
+            if (MB2_WrapPanel_PG.Children.Count == 0 || MB2_WrapPanel_PG2.Children.Count == 0)
             {
-                foreach (StructPG pg in listAIOPG)
+                foreach (StructPG pg in listMB2PG)
                 {
-                    AIOPGGroupItem aioPGGroupItem = new AIOPGGroupItem(m_StyleRes, pg);
-                    listAIOPGGroupItem.Add(aioPGGroupItem);
-                    AIO_WrapPanel_PG.Children.Add(aioPGGroupItem);
+                    MB2PGGroupItem mb2PGGroupItem = new MB2PGGroupItem(m_StyleRes, pg);
+                    listMB2PGGroupItem.Add(mb2PGGroupItem);
+                    MB2_WrapPanel_PG.Children.Add(mb2PGGroupItem);
 
-                    foreach (AIOPGGroupItem item in listAIOPGGroupItem)
+                    foreach (MB2PGGroupItem item in listMB2PGGroupItem)
                     {
                         if (item.TextBlock_GifName.Text.Equals(pg.Name)) //比對檔名資料
                         {
@@ -39,11 +39,11 @@ namespace LiveDash_UI
                         }
                     }
 
-                    AIOPGGroupItem aioPGGroupItem2 = new AIOPGGroupItem(m_StyleRes, pg);
-                    listAIOPGGroupItem2.Add(aioPGGroupItem2);
-                    AIO_WrapPanel_PG2.Children.Add(aioPGGroupItem2);
+                    MB2PGGroupItem mb2PGGroupItem2 = new MB2PGGroupItem(m_StyleRes, pg);
+                    listMB2PGGroupItem2.Add(mb2PGGroupItem2);
+                    MB2_WrapPanel_PG2.Children.Add(mb2PGGroupItem2);
 
-                    foreach (AIOPGGroupItem item in listAIOPGGroupItem2)
+                    foreach (MB2PGGroupItem item in listMB2PGGroupItem2)
                     {
                         if (item.TextBlock_GifName.Text.Equals(pg.Name)) //比對檔名資料
                         {
@@ -479,14 +479,14 @@ namespace LiveDash_UI
         {
             XElement play_list = new XElement("jpg_list");
 
-            if (AIO_RadioBtn_CusImg.IsChecked.Value)
+            if (TabBtn_AIO.Tag.Equals("Click") && AIO_RadioBtn_CusImg.IsChecked.Value)
             {
                 if (AIO_TextBlock_FileBrowser.Text.Length > 0)
                 {
                     play_list.Add(new XElement("jpg_file", AIO_TextBlock_FileBrowser.Text));
                 }
             }
-            else if (AIO_RadioBtn_PreAni.IsChecked.Value)
+            else if (TabBtn_AIO.Tag.Equals("Click") && AIO_RadioBtn_PreAni.IsChecked.Value)
             {
                 foreach (AIOPGGroupItem item in listAIOPGGroupItem)
                 {

@@ -253,11 +253,14 @@ namespace LiveDash_UI
         }
         private void DefaultPG(List<StructPG> pg)
         {
-            foreach (StructPG _structPG in listPG)
+            if (WrapPanel_PG.Children.Count == 0)
             {
-                PGGroupItem pgGroupItem = new PGGroupItem(m_StyleRes, _structPG);
-                listPGGroupItem.Add(pgGroupItem);
-                WrapPanel_PG.Children.Add(pgGroupItem);
+                foreach (StructPG _structPG in listPG)
+                {
+                    PGGroupItem pgGroupItem = new PGGroupItem(m_StyleRes, _structPG);
+                    listPGGroupItem.Add(pgGroupItem);
+                    WrapPanel_PG.Children.Add(pgGroupItem);
+                }
             }
 
             foreach (StructPG _structPG in pg)
@@ -280,14 +283,17 @@ namespace LiveDash_UI
         }
         private void DefaultAIOPG(List<StructPG> pg)
         {
-            foreach (StructPG _structPG in listAIOPG)
+            if (AIO_WrapPanel_PG.Children.Count == 0 || AIO_WrapPanel_PG2.Children.Count == 0)
             {
-                AIOPGGroupItem pgGroupItem = new AIOPGGroupItem(m_StyleRes, _structPG);
-                listAIOPGGroupItem2.Add(pgGroupItem);
-                AIO_WrapPanel_PG2.Children.Add(pgGroupItem);
-                AIOPGGroupItem pgGroupItem2 = new AIOPGGroupItem(m_StyleRes, _structPG);
-                listAIOPGGroupItem.Add(pgGroupItem2);
-                AIO_WrapPanel_PG.Children.Add(pgGroupItem2);
+                foreach (StructPG _structPG in listAIOPG)
+                {
+                    AIOPGGroupItem pgGroupItem = new AIOPGGroupItem(m_StyleRes, _structPG);
+                    listAIOPGGroupItem2.Add(pgGroupItem);
+                    AIO_WrapPanel_PG2.Children.Add(pgGroupItem);
+                    AIOPGGroupItem pgGroupItem2 = new AIOPGGroupItem(m_StyleRes, _structPG);
+                    listAIOPGGroupItem.Add(pgGroupItem2);
+                    AIO_WrapPanel_PG.Children.Add(pgGroupItem2);
+                }
             }
 
             foreach (StructPG _structPG in pg)
@@ -318,11 +324,17 @@ namespace LiveDash_UI
         }
         private void DefaultMB2PG(List<StructPG> pg)
         {
-            foreach (StructPG _structPG in listMB2PG)
+            if (MB2_WrapPanel_PG.Children.Count == 0 || MB2_WrapPanel_PG2.Children.Count == 0)
             {
-                MB2PGGroupItem pgGroupItem = new MB2PGGroupItem(m_StyleRes, _structPG);
-                listMB2PGGroupItem2.Add(pgGroupItem);
-                MB2_WrapPanel_PG2.Children.Add(pgGroupItem);
+                foreach (StructPG _structPG in listMB2PG)
+                {
+                    MB2PGGroupItem pgGroupItem = new MB2PGGroupItem(m_StyleRes, _structPG);
+                    listMB2PGGroupItem2.Add(pgGroupItem);
+                    MB2_WrapPanel_PG2.Children.Add(pgGroupItem);
+                    MB2PGGroupItem pgGroupItem2 = new MB2PGGroupItem(m_StyleRes, _structPG);
+                    listMB2PGGroupItem.Add(pgGroupItem2);
+                    MB2_WrapPanel_PG.Children.Add(pgGroupItem2);
+                }
             }
 
             foreach (StructPG _structPG in pg)
@@ -673,7 +685,7 @@ namespace LiveDash_UI
 
 
             MB2_TextBlock.Visibility = Visibility.Hidden;
-            AIO_Image_Png.Visibility = Visibility.Visible;
+            MB2_Image_Png.Visibility = Visibility.Visible;
             MB2_Image_Gif.Visibility = Visibility.Hidden;
             MB2_Image_Png.Source = new BitmapImage(new Uri("pack://siteoforigin:,,,/Resource//Elvavel/HW/temp.png"));
 

@@ -961,7 +961,7 @@ namespace LiveDash_UI
                         MB2_Btn_FileBrowser.IsEnabled = false;
                         MB2_TextBlock_FileBrowser.IsEnabled = false;
                         CheckChoostGif = false;
-                        foreach (AIOPGGroupItem group in CurrentMain.listAIOPGGroupItem2)
+                        foreach (MB2PGGroupItem group in CurrentMain.listMB2PGGroupItem2)
                         {
                             if (group.Btn_Item.IsChecked.Value == true)
                             {
