@@ -125,7 +125,7 @@ namespace LiveDash_UI
                         destinationFile = path + "\\RYU_GIF1.gif";
                         Console.WriteLine("[AIO Pic] " + m_fileDir + m_filename);
                         OutputDebugString("[AIO Pic] " + m_fileDir + m_filename);
-                        if (filename.Contains(".jpg"))
+                        if (filename.ToLower().Contains(".jpg"))
                         {
                             AIO_CheckBtn_Root.IsChecked = false;
                             AIO_CheckBtn_Root.IsEnabled = false;
@@ -133,16 +133,16 @@ namespace LiveDash_UI
                             image.BeginInit();
                             image.CacheOption = BitmapCacheOption.OnLoad;
                             image.UriSource = new Uri(filename);
-                            if (image.Width != 160 && image.Height != 128)
+                            image.EndInit();
+                            if (image.PixelWidth != 160 || image.PixelHeight != 128)
                             {
                                 AIO_TextBlock_FileBrowser.Text = "";
                                 PopUpWindow msg = new PopUpWindow(m_StyleRes, "Warning", "Could not load image file.\u00A0 Please check the format, resolution, or file size and try again.");
                                 msg.ShowDialog();
                             }
-                            image.EndInit();
 
                         }
-                        else if (filename.Contains(".gif"))
+                        else if (filename.ToLower().Contains(".gif"))
                         {
                             AIO_CheckBtn_Root.IsEnabled = true;
 
@@ -173,7 +173,7 @@ namespace LiveDash_UI
 
                         Btn_Apply.IsEnabled = true;
 
-                        if (filename.Contains(".jpg"))
+                        if (filename.ToLower().Contains(".jpg"))
                         {
                             MB2_CheckBtn_Root.IsChecked = false;
                             MB2_CheckBtn_Root.IsEnabled = false;
@@ -181,17 +181,17 @@ namespace LiveDash_UI
                             image.BeginInit();
                             image.CacheOption = BitmapCacheOption.OnLoad;
                             image.UriSource = new Uri(filename);
-                            if (image.Width != 160 && image.Height != 128)
+                            image.EndInit();
+                            if (image.PixelWidth != 160 || image.PixelHeight != 128)
                             {
                                 MB2_TextBlock_FileBrowser.Text = "";
                                 PopUpWindow msg = new PopUpWindow(m_StyleRes, "Warning", "Could not load image file.\u00A0 Please check the format, resolution, or file size and try again.");
                                 msg.ShowDialog();
                             }
-                            image.EndInit();
 
 
                         }
-                        else if (filename.Contains(".gif"))
+                        else if (filename.ToLower().Contains(".gif"))
                         {
                             MB2_CheckBtn_Root.IsEnabled = true;
                         }
@@ -391,12 +391,12 @@ namespace LiveDash_UI
                         }
                         else if (AIO_RadioBtn_CusImg.IsChecked == true)
                         {
-                            if (AIO_TextBlock_FileBrowser.Text.Contains(".jpg"))
+                            if (AIO_TextBlock_FileBrowser.Text.ToLower().Contains(".jpg"))
                             {
                                 m_play_source = 0;
                                 m_play_type = "jpg_player";
                             }
-                            else if (AIO_TextBlock_FileBrowser.Text.Contains(".gif"))
+                            else if (AIO_TextBlock_FileBrowser.Text.ToLower().Contains(".gif"))
                             {
                                 m_play_source = 0;
                                 m_play_type = "gif_player";
@@ -507,12 +507,12 @@ namespace LiveDash_UI
                         }
                         else if (MB2_RadioBtn_CusImg.IsChecked == true)
                         {
-                            if (MB2_TextBlock_FileBrowser.Text.Contains(".jpg"))
+                            if (MB2_TextBlock_FileBrowser.Text.ToLower().Contains(".jpg"))
                             {
                                 m_play_source = 0;
                                 m_play_type = "jpg_player";
                             }
-                            else if (MB2_TextBlock_FileBrowser.Text.Contains(".gif"))
+                            else if (MB2_TextBlock_FileBrowser.Text.ToLower().Contains(".gif"))
                             {
                                 m_play_source = 3;
                                 m_play_type = "gif_player";
@@ -892,7 +892,7 @@ namespace LiveDash_UI
                         AIO_RadioBtn_CusImg.IsChecked = true;
                         AIO_Btn_FileBrowser.IsEnabled = true;
                         AIO_TextBlock_FileBrowser.IsEnabled = true;
-                        if (AIO_TextBlock_FileBrowser.Text.Contains(".gif"))
+                        if (AIO_TextBlock_FileBrowser.Text.ToLower().Contains(".gif"))
                         {
                             AIO_CheckBtn_Root.IsEnabled = true;
                         }
@@ -940,7 +940,7 @@ namespace LiveDash_UI
                         MB2_RadioBtn_CusImg.IsChecked = true;
                         MB2_Btn_FileBrowser.IsEnabled = true;
                         MB2_TextBlock_FileBrowser.IsEnabled = true;
-                        if (MB2_TextBlock_FileBrowser.Text.Contains(".gif"))
+                        if (MB2_TextBlock_FileBrowser.Text.ToLower().Contains(".gif"))
                         {
                             MB2_CheckBtn_Root.IsEnabled = true;
                         }
