@@ -42,7 +42,7 @@ namespace LiveDash_UI.Tests
         [Fact]
         public void MainWindowXamlConnectsEveryElementAsTheCommittedConnectDoes()
         {
-            Dictionary<int, string> committed = ReadConnect(Src(Path.Combine("Livedash_Customize", "MainWindow.g.cs")));
+            Dictionary<int, string> committed = ReadConnect(Src("MainWindow.Connect.cs"));
             string generatedFile = Directory.GetFiles(Src("obj"), "MainWindow.g.cs", SearchOption.AllDirectories).OrderBy(File.GetLastWriteTimeUtc).Last();
             Dictionary<int, string> generated = ReadConnect(generatedFile);
 
