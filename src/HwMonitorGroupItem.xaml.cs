@@ -22,7 +22,7 @@ namespace LiveDash_UI
             CheckBox_Item.Tag = groupName;
             if (groupName == "")
             {
-                CheckBox_Item.Tag = "Fan Speed";
+                CheckBox_Item.Tag = Parameter.HW_GROUP4;
             }
         }
 

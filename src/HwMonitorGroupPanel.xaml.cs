@@ -19,7 +19,7 @@ namespace LiveDash_UI
             InitializeComponent();
             TextBlock_Group.Text = groupName;
 
-            if (groupName.Equals("Fan Speed") || groupName.Equals("Watercooling")||groupName.Equals(""))
+            if (groupName.Equals(Parameter.HW_GROUP4) || groupName.Equals(Parameter.HW_GROUP5)||groupName.Equals(""))
             {
                 StackPanel_Group.Height = 260;
             }

@@ -239,7 +239,7 @@ namespace LiveDash_UI
                     SetApplyHwMonitorItem();
 
                     // init
-                    m_play_type = "default_player";
+                    m_play_type = Parameter.PLAY_TYPE_DEFAULT;
                     if (Btn_HW.Tag.Equals("Click"))
                     {
                         m_play_device = "OLED";
@@ -262,7 +262,7 @@ namespace LiveDash_UI
                             return;
                         }
 
-                        m_play_type = "hw_monitor_player";
+                        m_play_type = Parameter.PLAY_TYPE_HW;
 
                     }
                     else if (Btn_PG.Tag.Equals("Click"))
@@ -304,7 +304,7 @@ namespace LiveDash_UI
                             msg.ShowDialog();
                             return;
                         }
-                        m_play_type = "gif_player";
+                        m_play_type = Parameter.PLAY_TYPE_PG;
                     }
                     else if (Btn_TEXT.Tag.Equals("Click"))
                     {
@@ -322,7 +322,7 @@ namespace LiveDash_UI
                         {
                             filename = path + "textver3.png";
                         }
-                        m_play_type = "text_player";
+                        m_play_type = Parameter.PLAY_TYPE_TEXT;
                     }
                     else if (Btn_Music.Tag.Equals("Click"))
                     {
@@ -331,7 +331,7 @@ namespace LiveDash_UI
                         {
                             m_play_device = "OLED_2";
                         }
-                        m_play_type = "music_player";
+                        m_play_type = Parameter.PLAY_TYPE_MUSIC;
                     }
                     else if (AIO_Btn_HW.Tag.Equals("Click"))
                     {
@@ -345,7 +345,7 @@ namespace LiveDash_UI
                             return;
                         }
 
-                        m_play_type = "hw_monitor_player";
+                        m_play_type = Parameter.PLAY_TYPE_HW;
 
                     }
                     else if (AIO_Btn_PG.Tag.Equals("Click"))
@@ -363,7 +363,7 @@ namespace LiveDash_UI
                             {
                                 if (group.Btn_Item.IsChecked == true)
                                 {
-                                    m_play_type = "jpg_player";
+                                    m_play_type = Parameter.PLAY_TYPE_JPG;
                                     PreAni_Choose_one_gif = true;
                                     break;
                                 }
@@ -372,7 +372,7 @@ namespace LiveDash_UI
                             {
                                 if (group.Btn_Item.IsChecked == true)
                                 {
-                                    m_play_type = "gif_player";
+                                    m_play_type = Parameter.PLAY_TYPE_PG;
                                     PreAni_Choose_one_gif = true;
                                     if (AIO_CheckBtn_Root.IsChecked == true)
                                     {
@@ -394,12 +394,12 @@ namespace LiveDash_UI
                             if (AIO_TextBlock_FileBrowser.Text.ToLower().Contains(".jpg"))
                             {
                                 m_play_source = 0;
-                                m_play_type = "jpg_player";
+                                m_play_type = Parameter.PLAY_TYPE_JPG;
                             }
                             else if (AIO_TextBlock_FileBrowser.Text.ToLower().Contains(".gif"))
                             {
                                 m_play_source = 0;
-                                m_play_type = "gif_player";
+                                m_play_type = Parameter.PLAY_TYPE_PG;
 
                                 SelectGifPath = AIO_TextBlock_FileBrowser.Text;
                                 bSet2Default = AIO_CheckBtn_Root.IsChecked.Value;
@@ -438,7 +438,7 @@ namespace LiveDash_UI
                         {
                             filename = path + "bg3_n.jpg";
                         }
-                        m_play_type = "text_player";
+                        m_play_type = Parameter.PLAY_TYPE_TEXT;
                     }
                     else if (AIO_Btn_Lighting.Tag.Equals("Click"))
                     {
@@ -451,7 +451,7 @@ namespace LiveDash_UI
                             m_play_device = "AIO_PANEL";                   
                         }
 
-                        m_play_type = "led_player";
+                        m_play_type = Parameter.PLAY_TYPE_LED;
 
                     }
                     else if (MB2_Btn_HW.Tag.Equals("Click"))
@@ -466,7 +466,7 @@ namespace LiveDash_UI
                             return;
                         }
 
-                        m_play_type = "hw_monitor_player";
+                        m_play_type = Parameter.PLAY_TYPE_HW;
 
                     }
                     else if (MB2_Btn_PG.Tag.Equals("Click"))
@@ -484,7 +484,7 @@ namespace LiveDash_UI
                             {
                                 if (group.Btn_Item.IsChecked == true)
                                 {
-                                    m_play_type = "jpg_player";
+                                    m_play_type = Parameter.PLAY_TYPE_JPG;
                                     PreAni_Choose_one_gif = true;
                                     break;
                                 }
@@ -493,7 +493,7 @@ namespace LiveDash_UI
                             {
                                 if (group.Btn_Item.IsChecked == true)
                                 {
-                                    m_play_type = "gif_player";
+                                    m_play_type = Parameter.PLAY_TYPE_PG;
                                     PreAni_Choose_one_gif = true;
                                     break;
                                 }
@@ -510,12 +510,12 @@ namespace LiveDash_UI
                             if (MB2_TextBlock_FileBrowser.Text.ToLower().Contains(".jpg"))
                             {
                                 m_play_source = 0;
-                                m_play_type = "jpg_player";
+                                m_play_type = Parameter.PLAY_TYPE_JPG;
                             }
                             else if (MB2_TextBlock_FileBrowser.Text.ToLower().Contains(".gif"))
                             {
                                 m_play_source = 3;
-                                m_play_type = "gif_player";
+                                m_play_type = Parameter.PLAY_TYPE_PG;
                             }
                             else if (MB2_TextBlock_FileBrowser.Text.Equals(""))
                             {
@@ -541,7 +541,7 @@ namespace LiveDash_UI
                         {
                             filename = path + "bg3_n.jpg";
                         }
-                        m_play_type = "text_player";
+                        m_play_type = Parameter.PLAY_TYPE_TEXT;
                     }
 
                     // Apply
@@ -609,7 +609,7 @@ namespace LiveDash_UI
                         if (msg.Btn_OK.Tag.Equals("Click"))
                         {
                             msg.Close();
-                            string str = "default_player";
+                            string str = Parameter.PLAY_TYPE_DEFAULT;
 
                             LoadProfile();
                             string tempStr = SetProfile(str).ToString();
@@ -654,7 +654,7 @@ namespace LiveDash_UI
                         // Recover
                         Btn_Apply.IsEnabled = false;
 
-                        string str = "default_player";
+                        string str = Parameter.PLAY_TYPE_DEFAULT;
 
                         LoadProfile();
                         string tempStr = SetProfile(str).ToString();
@@ -685,7 +685,7 @@ namespace LiveDash_UI
                             m_play_device = "OLED";
                         }
 
-                        string str = "default_player";
+                        string str = Parameter.PLAY_TYPE_DEFAULT;
 
                         LoadProfile();
                         string tempStr = SetProfile(str).ToString();
@@ -713,7 +713,7 @@ namespace LiveDash_UI
                             {
                                 foreach (HwMonitorGroupItem item in group.GetHwMonitorItemList())
                                 {
-                                    if (item.CheckBox_Item.Tag == (object)"Temperature" && item.CheckBox_Item.Content.Equals("CPU"))
+                                    if (item.CheckBox_Item.Tag == (object)Parameter.HW_GROUP3 && item.CheckBox_Item.Content.Equals("CPU"))
                                     {
                                         item.CheckBox_Item.IsChecked = true;
                                     }

@@ -163,7 +163,7 @@ namespace LiveDash_UI
                 foreach (HwMonitorGroupItem _hwMonitorGroupItem in _hwMonitorGroupPanel.GetHwMonitorItemList())
                 {
                     _hwMonitorGroupItem.CheckBox_Item.IsChecked = false;
-                    if (_hwMonitorGroupItem.CheckBox_Item.Tag.Equals("Temperature") && _hwMonitorGroupItem.CheckBox_Item.Content.Equals("CPU"))
+                    if (_hwMonitorGroupItem.CheckBox_Item.Tag.Equals(Parameter.HW_GROUP3) && _hwMonitorGroupItem.CheckBox_Item.Content.Equals("CPU"))
                         _hwMonitorGroupItem.CheckBox_Item.IsChecked = false;
                     _hwMonitorGroupItem.CheckBox_Item_Click(_hwMonitorGroupItem.CheckBox_Item, null);
                 }
@@ -181,7 +181,7 @@ namespace LiveDash_UI
                 foreach (HwMonitorGroupItem _hwMonitorGroupItem in _hwMonitorGroupPanel.GetHwMonitorItemList())
                 {
                     _hwMonitorGroupItem.CheckBox_Item.IsChecked = false;
-                    if (_hwMonitorGroupItem.CheckBox_Item.Tag.Equals("Temperature") && _hwMonitorGroupItem.CheckBox_Item.Content.Equals("CPU"))
+                    if (_hwMonitorGroupItem.CheckBox_Item.Tag.Equals(Parameter.HW_GROUP3) && _hwMonitorGroupItem.CheckBox_Item.Content.Equals("CPU"))
                         _hwMonitorGroupItem.CheckBox_Item.IsChecked = false;
                     _hwMonitorGroupItem.CheckBox_Item_Click(_hwMonitorGroupItem.CheckBox_Item, null);
                 }
@@ -298,7 +298,7 @@ namespace LiveDash_UI
 
             foreach (StructPG _structPG in pg)
             {
-                if (_structPG.IsCheck && m_OLEDtype1 == "gif_player")
+                if (_structPG.IsCheck && m_OLEDtype1 == Parameter.PLAY_TYPE_PG)
                 {
                     foreach (AIOPGGroupItem _pgGroupItem in listAIOPGGroupItem2)
                     {
@@ -309,7 +309,7 @@ namespace LiveDash_UI
                         }
                     }
                 }
-                if (_structPG.IsCheck && m_OLEDtype1 == "jpg_player")
+                if (_structPG.IsCheck && m_OLEDtype1 == Parameter.PLAY_TYPE_JPG)
                 {
                     foreach (AIOPGGroupItem _pgGroupItem in listAIOPGGroupItem)
                     {
@@ -339,7 +339,7 @@ namespace LiveDash_UI
 
             foreach (StructPG _structPG in pg)
             {
-                if (_structPG.IsCheck && m_OLEDtype1 == "gif_player")
+                if (_structPG.IsCheck && m_OLEDtype1 == Parameter.PLAY_TYPE_PG)
                 {
                     foreach (MB2PGGroupItem _pgGroupItem in listMB2PGGroupItem2)
                     {
@@ -366,7 +366,7 @@ namespace LiveDash_UI
             DefaultMB2PG(listMB2PG);
 
 
-            if (m_OLEDtypeText == "text_player" || m_OLEDtypeText1 == "text_player")
+            if (m_OLEDtypeText == Parameter.PLAY_TYPE_TEXT || m_OLEDtypeText1 == Parameter.PLAY_TYPE_TEXT)
                 SetTextDefault();
 
 
@@ -426,7 +426,7 @@ namespace LiveDash_UI
                     foreach (HwMonitorGroupItem _hwMonitorGroupItem in _hwMonitorGroupPanel.GetHwMonitorItemList())
                     {
                         _hwMonitorGroupItem.CheckBox_Item.IsChecked = false;
-                        if (_hwMonitorGroupItem.CheckBox_Item.Tag.Equals("Temperature") && _hwMonitorGroupItem.CheckBox_Item.Content.Equals("CPU"))
+                        if (_hwMonitorGroupItem.CheckBox_Item.Tag.Equals(Parameter.HW_GROUP3) && _hwMonitorGroupItem.CheckBox_Item.Content.Equals("CPU"))
                             _hwMonitorGroupItem.CheckBox_Item.IsChecked = false;
                         _hwMonitorGroupItem.CheckBox_Item_Click(_hwMonitorGroupItem.CheckBox_Item, null);
                     }
@@ -535,14 +535,14 @@ namespace LiveDash_UI
         private void SetAIO_LightingGrid()
         {
 
-            if (m_OLEDtype2 == "led_player")
+            if (m_OLEDtype2 == Parameter.PLAY_TYPE_LED)
                 SetLightingDefault(int.Parse(listLighting[0]));
             else if (m_OLEDtype2 == null)
             {
                 clockwise.Tag = (object)"Click";
                 counterClockwise.Tag = (object)"";
             }
-            else if (m_OLEDtype2 == "default_player")
+            else if (m_OLEDtype2 == Parameter.PLAY_TYPE_DEFAULT)
             {
                 LED_Effect_comboBox.SelectedIndex = 4;
                 clockwise_Click(counterClockwise, null);
@@ -662,7 +662,7 @@ namespace LiveDash_UI
                     foreach (HwMonitorGroupItem _hwMonitorGroupItem in _hwMonitorGroupPanel.GetHwMonitorItemList())
                     {
                         _hwMonitorGroupItem.CheckBox_Item.IsChecked = false;
-                        if (_hwMonitorGroupItem.CheckBox_Item.Tag.Equals("Temperature") && _hwMonitorGroupItem.CheckBox_Item.Content.Equals("CPU"))
+                        if (_hwMonitorGroupItem.CheckBox_Item.Tag.Equals(Parameter.HW_GROUP3) && _hwMonitorGroupItem.CheckBox_Item.Content.Equals("CPU"))
                             _hwMonitorGroupItem.CheckBox_Item.IsChecked = false;
                         _hwMonitorGroupItem.CheckBox_Item_Click(_hwMonitorGroupItem.CheckBox_Item, null);
                     }

@@ -189,7 +189,7 @@ namespace LiveDash_UI
             XElement profile;
             string PlayType = "";
 
-            if (playType.Contains("gif_player"))
+            if (playType.Contains(Parameter.PLAY_TYPE_PG))
             {
                 player = PGProfile();
                 if (m_play_device == "OLED_2" || m_play_device == "OLED")
@@ -216,7 +216,7 @@ namespace LiveDash_UI
                                         new XElement("play_mode", m_PlayMode),
                                         player)))));
             }
-            else if (playType.Contains("hw_monitor_player"))
+            else if (playType.Contains(Parameter.PLAY_TYPE_HW))
             {
                 player = HwProfile();
                 if (m_play_device == "OLED")
@@ -254,7 +254,7 @@ namespace LiveDash_UI
                                         new XElement("play_mode", m_PlayMode),
                                         player)))));
             }
-            else if (playType.Contains("jpg_player"))
+            else if (playType.Contains(Parameter.PLAY_TYPE_JPG))
             {
                 player = JPGProfile();
                 if (m_play_device == "OLED_2" || m_play_device == "OLED")
@@ -281,7 +281,7 @@ namespace LiveDash_UI
                                         new XElement("play_mode", m_PlayMode),
                                         player)))));
             }
-            else if (playType.Contains("led_player"))
+            else if (playType.Contains(Parameter.PLAY_TYPE_LED))
             {
                 player = LEDProfile();
 
@@ -296,7 +296,7 @@ namespace LiveDash_UI
                                         player)))));
 
             }
-            else if (playType.Contains("text_player"))
+            else if (playType.Contains(Parameter.PLAY_TYPE_TEXT))
             {
                 player = TextProfile();
                 if (m_play_device == "OLED_2" || m_play_device == "OLED")
@@ -664,7 +664,7 @@ namespace LiveDash_UI
                     else if (m_bOLED2_Device)
                         SetHwMonitorGrid2();
 
-                    if (m_play_type == "hw_monitor_player")
+                    if (m_play_type == Parameter.PLAY_TYPE_HW)
                         Btn_Apply.IsEnabled = false;
                     break;
                 case "Btn_PG":
@@ -673,52 +673,52 @@ namespace LiveDash_UI
                     else if (m_bOLED2_Device)
                         SetPGGrid2();
 
-                    if (m_play_type == "gif_player")
+                    if (m_play_type == Parameter.PLAY_TYPE_PG)
                         Btn_Apply.IsEnabled = false;
                     break;
                 case "Btn_Music":
                     SetMusicGrid();
-                    if (m_play_type != "music_player")
+                    if (m_play_type != Parameter.PLAY_TYPE_MUSIC)
                         Btn_Apply.IsEnabled = true;
                     break;
                 case "Btn_TEXT":
                     SetTEXTGrid();
-                    if (m_play_type == "text_player")
+                    if (m_play_type == Parameter.PLAY_TYPE_TEXT)
                         Btn_Apply.IsEnabled = false;
                     break;
                 case "AIO_Btn_HW":
                     SetAIO_HwMonitorGrid();
-                    if (m_play_type == "hw_monitor_player")
+                    if (m_play_type == Parameter.PLAY_TYPE_HW)
                         Btn_Apply.IsEnabled = false;
                     break;
                 case "AIO_Btn_PG":
                     SetAIO_PGGrid();
-                    if (m_play_type == "gif_player")
+                    if (m_play_type == Parameter.PLAY_TYPE_PG)
                         Btn_Apply.IsEnabled = false;
                     break;
                 case "AIO_Btn_TEXT":
                     SetAIO_TEXTGrid();
-                    if (m_play_type == "text_player")
+                    if (m_play_type == Parameter.PLAY_TYPE_TEXT)
                         Btn_Apply.IsEnabled = false;
                     break;
                 case "AIO_Btn_Lighting":
                     SetAIO_LightingGrid();
-                    if (m_play_type == "led_player")
+                    if (m_play_type == Parameter.PLAY_TYPE_LED)
                         Btn_Apply.IsEnabled = false;
                     break;
                 case "MB2_Btn_HW":
                     SetMB2_HwMonitorGrid();
-                    if (m_play_type == "hw_monitor_player")
+                    if (m_play_type == Parameter.PLAY_TYPE_HW)
                         Btn_Apply.IsEnabled = false;
                     break;
                 case "MB2_Btn_PG":
                     SetMB2_PGGrid();
-                    if (m_play_type == "gif_player")
+                    if (m_play_type == Parameter.PLAY_TYPE_PG)
                         Btn_Apply.IsEnabled = false;
                     break;
                 case "MB2_Btn_TEXT":
                     SetMB2_TEXTGrid();
-                    if (m_play_type == "text_player")
+                    if (m_play_type == Parameter.PLAY_TYPE_TEXT)
                         Btn_Apply.IsEnabled = false;
                     break;
             }

@@ -144,7 +144,7 @@ namespace LiveDash_UI
         {
             try
             {
-                Type t = Type.GetTypeFromProgID("AsRogAuraService.ServiceMediator");
+                Type t = Type.GetTypeFromProgID(Parameter.COM_SERVICE_NAME);
                 object s = Activator.CreateInstance(t);
                 Object[] theParams = new Object[] { };
                 t.InvokeMember("Oled_RestoreLastProfile", BindingFlags.InvokeMethod, null, s, theParams);
@@ -166,7 +166,7 @@ namespace LiveDash_UI
                         Thread.Sleep(100);
                     }
                 }
-                Type t = Type.GetTypeFromProgID("AsRogAuraService.ServiceMediator");
+                Type t = Type.GetTypeFromProgID(Parameter.COM_SERVICE_NAME);
                 object s = Activator.CreateInstance(t);
                 t.InvokeMember("Oled_SetProfile", BindingFlags.InvokeMethod, null, s, m_ComArgvment);
                 Object[] theParams = new Object[] { };
@@ -181,7 +181,7 @@ namespace LiveDash_UI
         {
             try
             {
-                Type t = Type.GetTypeFromProgID("AsRogAuraService.ServiceMediator");
+                Type t = Type.GetTypeFromProgID(Parameter.COM_SERVICE_NAME);
                 object s = Activator.CreateInstance(t);
                 Object[] theParams = new Object[] { };
                 var strm = t.InvokeMember("Oled_GetProfile", BindingFlags.InvokeMethod, null, s, theParams);
@@ -197,7 +197,7 @@ namespace LiveDash_UI
         {
             try
             {
-                Type t = Type.GetTypeFromProgID("AsRogAuraService.ServiceMediator");
+                Type t = Type.GetTypeFromProgID(Parameter.COM_SERVICE_NAME);
                 object s = Activator.CreateInstance(t);
                 Object[] theParams = new Object[] { };
                 t.InvokeMember("Oled_GetProfile", BindingFlags.InvokeMethod, null, s, theParams);
@@ -212,7 +212,7 @@ namespace LiveDash_UI
         {
             try
             {
-                Type t = Type.GetTypeFromProgID("AsRogAuraService.ServiceMediator");
+                Type t = Type.GetTypeFromProgID(Parameter.COM_SERVICE_NAME);
                 object s = Activator.CreateInstance(t);
                 Object[] theParams = new Object[] { };
                 object retObj = t.InvokeMember("Oled_GetCapability", BindingFlags.InvokeMethod, null, s, theParams);
@@ -232,7 +232,7 @@ namespace LiveDash_UI
             List<StructHWItem> list = new List<StructHWItem>();
             StructHW item = new StructHW();
             //FrequencyGroup
-            item.GroupSensor = "Frequency";
+            item.GroupSensor = Parameter.HW_GROUP1;
             StructHWItem listIten = new StructHWItem();
             listIten.ItemName = "CPU";
             listIten.IsCheck = false;
@@ -245,7 +245,7 @@ namespace LiveDash_UI
             listAIOHwMonitor.Add(item);
             item.ItemList = list;
             listMB2HwMonitor.Add(item);
-            item.GroupSensor = "Voltage";
+            item.GroupSensor = Parameter.HW_GROUP2;
             list = new List<StructHWItem>();
             listIten.ItemName = "CPU";
             listIten.IsCheck = false;
@@ -259,7 +259,7 @@ namespace LiveDash_UI
             listAIOHwMonitor.Add(item);
             item.ItemList = list;
             listMB2HwMonitor.Add(item);
-            item.GroupSensor = "Temperature";
+            item.GroupSensor = Parameter.HW_GROUP3;
             list = new List<StructHWItem>();
             listIten.ItemName = "CPU";
             if (m_bAIO_Device)
@@ -279,7 +279,7 @@ namespace LiveDash_UI
             item.ItemList = list;
             listMB2HwMonitor.Add(item);
             List<SensorData> listSensorData = ParsingXML.GetInstance().GetSensorData();
-            item.GroupSensor = "Fan Speed";
+            item.GroupSensor = Parameter.HW_GROUP4;
             list = new List<StructHWItem>();
             int fanCount = 0;
             foreach (SensorData items in listSensorData)
@@ -364,7 +364,7 @@ namespace LiveDash_UI
 
             if (m_bStyleRog)
             {
-                item.GroupSensor = "Watercooling";
+                item.GroupSensor = Parameter.HW_GROUP5;
                 list = new List<StructHWItem>();
                 listIten.ItemName = "Water In";
                 listIten.IsCheck = false;
@@ -635,7 +635,7 @@ namespace LiveDash_UI
                         TopTab_Btn_Click(TabBtn_AIO, null);
                         m_GroupMode = "PG";
                         Group_Btn_Click(AIO_Btn_PG, null);
-                        m_play_type = "gif_player";
+                        m_play_type = Parameter.PLAY_TYPE_PG;
                     }
                     else if (m_bAIO2_Device)
                     {
@@ -647,7 +647,7 @@ namespace LiveDash_UI
                         m_GroupMode = "LED";
                         AIO_Btn_Lighting.Margin = new Thickness(26, 18, 0, 0);
                         Group_Btn_Click(AIO_Btn_Lighting, null);
-                        m_play_type = "led_player";
+                        m_play_type = Parameter.PLAY_TYPE_LED;
                     }
                     else
                     {
@@ -702,17 +702,17 @@ namespace LiveDash_UI
                                 {
                                     RadioBtn_HW_Click(RadioBtn_S, null);
                                 }
-                                m_play_type = "hw_monitor_player";
+                                m_play_type = Parameter.PLAY_TYPE_HW;
                             }
                             else if (m_GroupMode.Equals("PG"))
                             {
                                 Group_Btn_Click(Btn_PG, null);
-                                m_play_type = "gif_player";
+                                m_play_type = Parameter.PLAY_TYPE_PG;
                             }
                             else if (m_GroupMode.Equals("MUSIC"))
                             {
                                 Group_Btn_Click(Btn_Music, null);
-                                m_play_type = "music_player";
+                                m_play_type = Parameter.PLAY_TYPE_MUSIC;
                             }
                         }
                     }
@@ -725,17 +725,17 @@ namespace LiveDash_UI
                         if (m_GroupMode.Equals("HW"))
                         {
                             Group_Btn_Click(MB2_Btn_HW, null);
-                            m_play_type = "hw_monitor_player";
+                            m_play_type = Parameter.PLAY_TYPE_HW;
                         }
                         else if (m_GroupMode.Equals("PG"))
                         {
                             Group_Btn_Click(MB2_Btn_PG, null);
-                            m_play_type = "gif_player";
+                            m_play_type = Parameter.PLAY_TYPE_PG;
                         }
                         else if (m_GroupMode.Equals("TEXT"))
                         {
                             Group_Btn_Click(MB2_Btn_TEXT, null);
-                            m_play_type = "text_player";
+                            m_play_type = Parameter.PLAY_TYPE_TEXT;
                         }
                     }
 

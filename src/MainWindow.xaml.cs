@@ -142,7 +142,7 @@ namespace LiveDash_UI
 
         public bool m_bSwitchRotate = false;
 
-        private string m_play_type = "default_player";
+        private string m_play_type = Parameter.PLAY_TYPE_DEFAULT;
 
         public int index = 1;
 
