@@ -834,14 +834,14 @@ namespace LiveDash_UI
             {
                 case "RadioBtn_L":
                     {
-                        Image_Png.Source = new BitmapImage(new Uri(@"pack://siteoforigin:,,,/Resource/" + m_StyleFolder + "/HW/hw_monitor_fre.png"));
+                        Image_Png.Source = new BitmapImage(new Uri(@Parameter.RESOURCE_PATH + m_StyleFolder + "/HW/hw_monitor_fre.png"));
                         m_PlayMode = 1;
                         RadioBtn_L.IsChecked = true;
                     }
                     break;
                 case "RadioBtn_S":
                     {
-                        Image_Png.Source = new BitmapImage(new Uri(@"pack://siteoforigin:,,,/Resource/" + m_StyleFolder + "/HW/small_voltage.png"));
+                        Image_Png.Source = new BitmapImage(new Uri(@Parameter.RESOURCE_PATH + m_StyleFolder + "/HW/small_voltage.png"));
                         m_PlayMode = 0;
                         RadioBtn_S.IsChecked = true;
                     }

@@ -59,10 +59,10 @@ namespace LiveDash_UI
             Image_Gif.Visibility = Visibility.Visible;
             TextBlock_text.Visibility = Visibility.Hidden;
             OLED_TextBlock.Visibility = Visibility.Hidden;
-            ImageBehavior.SetAnimatedSource(Image_Gif, new BitmapImage(new Uri("pack://siteoforigin:,,,/Resource/" + m_StyleFolder + "/PG/logo_pre.gif")));
+            ImageBehavior.SetAnimatedSource(Image_Gif, new BitmapImage(new Uri(Parameter.RESOURCE_PATH + m_StyleFolder + "/PG/logo_pre.gif")));
             if (CheckDevice(2821, 6328))
             {
-                ImageBehavior.SetAnimatedSource(Image_Gif, new BitmapImage(new Uri("pack://siteoforigin:,,,/Resource/" + m_StyleFolder + "/PG/logo_pre2.gif")));
+                ImageBehavior.SetAnimatedSource(Image_Gif, new BitmapImage(new Uri(Parameter.RESOURCE_PATH + m_StyleFolder + "/PG/logo_pre2.gif")));
             }
             Btn_Apply.IsEnabled = false;
         }
@@ -78,7 +78,7 @@ namespace LiveDash_UI
                 Grid_Music.Visibility = Visibility.Visible;
                 Image_Png.Visibility = Visibility.Hidden;
                 Image_Gif.Visibility = Visibility.Visible;
-                ImageBehavior.SetAnimatedSource(Image_Gif, new BitmapImage(new Uri("pack://siteoforigin:,,,/Resource/" + m_StyleFolder + "/Music/music.gif")));
+                ImageBehavior.SetAnimatedSource(Image_Gif, new BitmapImage(new Uri(Parameter.RESOURCE_PATH + m_StyleFolder + "/Music/music.gif")));
             }
         
             private void SetMusicGrid2()
@@ -96,7 +96,7 @@ namespace LiveDash_UI
                 Image_Gif.Visibility = Visibility.Visible;
                 TextBlock_text.Visibility = Visibility.Hidden;
                 OLED_TextBlock.Visibility = Visibility.Hidden;
-                ImageBehavior.SetAnimatedSource(Image_Gif, new BitmapImage(new Uri("pack://siteoforigin:,,,/Resource/" + m_StyleFolder + "/Music/music.gif")));
+                ImageBehavior.SetAnimatedSource(Image_Gif, new BitmapImage(new Uri(Parameter.RESOURCE_PATH + m_StyleFolder + "/Music/music.gif")));
                 Btn_Apply.IsEnabled = true;
             }
         private void SetTEXTGrid()
@@ -119,7 +119,7 @@ namespace LiveDash_UI
             Image_Gif.Visibility = Visibility.Hidden;
             TextBlock_text.Visibility = Visibility.Visible;
             OLED_TextBlock.Visibility = Visibility.Visible;
-            Image_Png.Source = new BitmapImage(new Uri("pack://siteoforigin:,,,/Resource/" + m_StyleFolder + "/TextJpg/textver1.png"));
+            Image_Png.Source = new BitmapImage(new Uri(Parameter.RESOURCE_PATH + m_StyleFolder + "/TextJpg/textver1.png"));
             Btn_Apply.IsEnabled = false;
         }
         private void SetApplyHwMonitorItem()
@@ -713,7 +713,7 @@ namespace LiveDash_UI
             else
             {
                 m_Icon_Value = (byte)(0x0C + int.Parse(number));
-                Image_Png.Source = new BitmapImage(new Uri("pack://siteoforigin:,,,/Resource/" + m_StyleFolder + "/TextJpg/textver" + number + ".png"));
+                Image_Png.Source = new BitmapImage(new Uri(Parameter.RESOURCE_PATH + m_StyleFolder + "/TextJpg/textver" + number + ".png"));
             }
         }
         private void TextBox_Text_Edit_TextChanged(object sender, TextChangedEventArgs e)

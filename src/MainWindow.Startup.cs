@@ -44,7 +44,7 @@ namespace LiveDash_UI
             }
             catch (Exception ex)
             {
-                OutputDebugString("[LiveDash] " + ex.Message.ToString());
+                OutputDebugString("[LiveDash] " + ex.Message);
             }
         }
         void GetInstalledDeviceType()
@@ -101,8 +101,8 @@ namespace LiveDash_UI
         void LoadingThread()
         {
             this.Dispatcher.BeginInvoke(new Action(() => {
-                PopUpWindow m_NotifyRestore = new PopUpWindow(m_StyleRes, "aaa", "aaa");
-                m_NotifyRestore.Show();
+                PopUpWindow notifyRestore = new PopUpWindow(m_StyleRes, "aaa", "aaa");
+                notifyRestore.Show();
             }), System.Windows.Threading.DispatcherPriority.Background);
         }
 
@@ -170,7 +170,7 @@ namespace LiveDash_UI
                 object s = Activator.CreateInstance(t);
                 t.InvokeMember("Oled_SetProfile", BindingFlags.InvokeMethod, null, s, m_ComArgvment);
                 Object[] theParams = new Object[] { };
-                ParsingProfileXML mParsingX = new ParsingProfileXML(t.InvokeMember("Oled_GetProfile", BindingFlags.InvokeMethod, null, s, theParams).ToString());
+                new ParsingProfileXML(t.InvokeMember("Oled_GetProfile", BindingFlags.InvokeMethod, null, s, theParams).ToString());
             }
             catch (Exception e)
             {
@@ -215,11 +215,9 @@ namespace LiveDash_UI
                 Type t = Type.GetTypeFromProgID(Parameter.COM_SERVICE_NAME);
                 object s = Activator.CreateInstance(t);
                 Object[] theParams = new Object[] { };
-                object retObj = t.InvokeMember("Oled_GetCapability", BindingFlags.InvokeMethod, null, s, theParams);
-                m_XmlCap = (string)retObj;
-                Thread tRL = new Thread(ComService_Oled_RestoreLastProfile);
-                tRL.Start();
-                ParsingXML mParsingX = new ParsingXML(m_XmlCap);
+                m_XmlCap = (string)t.InvokeMember("Oled_GetCapability", BindingFlags.InvokeMethod, null, s, theParams);
+                new Thread(ComService_Oled_RestoreLastProfile).Start();
+                new ParsingXML(m_XmlCap);
                 ParsingXML.GetInstance().ShowList();
             }
             catch (Exception e)
@@ -233,12 +231,12 @@ namespace LiveDash_UI
             StructHW item = new StructHW();
             //FrequencyGroup
             item.GroupSensor = Parameter.HW_GROUP1;
-            StructHWItem listIten = new StructHWItem();
-            listIten.ItemName = "CPU";
-            listIten.IsCheck = false;
-            listIten.device = null;
-            listIten.device2 = null;
-            list.Add(listIten);
+            StructHWItem hwItem = new StructHWItem();
+            hwItem.ItemName = "CPU";
+            hwItem.IsCheck = false;
+            hwItem.device = null;
+            hwItem.device2 = null;
+            list.Add(hwItem);
             item.ItemList = list;
             listHwMonitor.Add(item);
             item.ItemList = list;
@@ -247,12 +245,12 @@ namespace LiveDash_UI
             listMB2HwMonitor.Add(item);
             item.GroupSensor = Parameter.HW_GROUP2;
             list = new List<StructHWItem>();
-            listIten.ItemName = "CPU";
-            listIten.IsCheck = false;
-            list.Add(listIten);
-            listIten.ItemName = "DRAM";
-            listIten.IsCheck = false;
-            list.Add(listIten);
+            hwItem.ItemName = "CPU";
+            hwItem.IsCheck = false;
+            list.Add(hwItem);
+            hwItem.ItemName = "DRAM";
+            hwItem.IsCheck = false;
+            list.Add(hwItem);
             item.ItemList = list;
             listHwMonitor.Add(item);
             item.ItemList = list;
@@ -261,17 +259,17 @@ namespace LiveDash_UI
             listMB2HwMonitor.Add(item);
             item.GroupSensor = Parameter.HW_GROUP3;
             list = new List<StructHWItem>();
-            listIten.ItemName = "CPU";
+            hwItem.ItemName = "CPU";
             if (m_bAIO_Device)
             {
-                listIten.IsCheck = false;
+                hwItem.IsCheck = false;
             }
             else
-                listIten.IsCheck = true;
-            list.Add(listIten);
-            listIten.ItemName = "PCH";
-            listIten.IsCheck = false;
-            list.Add(listIten);
+                hwItem.IsCheck = true;
+            list.Add(hwItem);
+            hwItem.ItemName = "PCH";
+            hwItem.IsCheck = false;
+            list.Add(hwItem);
             item.ItemList = list;
             listHwMonitor.Add(item);
             item.ItemList = list;
@@ -295,13 +293,12 @@ namespace LiveDash_UI
                 {
                     if (items.Type.Equals(SensorType.snrFanSpeed) && !items.Name.ToLower().Contains("flow"))
                     {
-                        listIten.ItemName = items.Name;
-                        listIten.IsCheck = false;
-                        list.Add(listIten);
+                        hwItem.ItemName = items.Name;
+                        hwItem.IsCheck = false;
+                        list.Add(hwItem);
                         string MonName = "Fan Speed_" + items.Name;
                         string[] mArray = { items.Name, "2", items.Name };
-                        HwTable mHwTab = new HwTable();
-                        mHwTab.CurrentInstance().InsertHwTable(MonName, mArray);
+                        new HwTable().CurrentInstance().InsertHwTable(MonName, mArray);
                     }
                 }
                 item.ItemList = list;
@@ -318,13 +315,12 @@ namespace LiveDash_UI
                 {
                     if (items.Type.Equals(SensorType.snrFanSpeed) && !items.Name.ToLower().Contains("flow") && count != 0)
                     {
-                        listIten.ItemName = items.Name;
-                        listIten.IsCheck = false;
-                        list.Add(listIten);
+                        hwItem.ItemName = items.Name;
+                        hwItem.IsCheck = false;
+                        list.Add(hwItem);
                         string MonName = "Fan Speed_" + items.Name;
                         string[] mArray = { items.Name, "2", items.Name };
-                        HwTable mHwTab = new HwTable();
-                        mHwTab.CurrentInstance().InsertHwTable(MonName, mArray);
+                        new HwTable().CurrentInstance().InsertHwTable(MonName, mArray);
                         count--;
                     }
                 }
@@ -343,13 +339,12 @@ namespace LiveDash_UI
                     {
                         if(count < 1)
                         {
-                            listIten.ItemName = items.Name;
-                            listIten.IsCheck = false;
-                            list.Add(listIten);
+                            hwItem.ItemName = items.Name;
+                            hwItem.IsCheck = false;
+                            list.Add(hwItem);
                             string MonName = "Fan Speed_" + items.Name;
                             string[] mArray = { items.Name, "2", items.Name };
-                            HwTable mHwTab = new HwTable();
-                            mHwTab.CurrentInstance().InsertHwTable(MonName, mArray);
+                            new HwTable().CurrentInstance().InsertHwTable(MonName, mArray);
                         }
                         count--;
                     }
@@ -366,30 +361,30 @@ namespace LiveDash_UI
             {
                 item.GroupSensor = Parameter.HW_GROUP5;
                 list = new List<StructHWItem>();
-                listIten.ItemName = "Water In";
-                listIten.IsCheck = false;
-                list.Add(listIten);
-                listIten.ItemName = "Water Out";
-                listIten.IsCheck = false;
-                list.Add(listIten);
-                listIten.ItemName = "Water Flow";
-                listIten.IsCheck = false;
-                list.Add(listIten);
+                hwItem.ItemName = "Water In";
+                hwItem.IsCheck = false;
+                list.Add(hwItem);
+                hwItem.ItemName = "Water Out";
+                hwItem.IsCheck = false;
+                list.Add(hwItem);
+                hwItem.ItemName = "Water Flow";
+                hwItem.IsCheck = false;
+                list.Add(hwItem);
                 foreach (SensorData items in listSensorData)
                 {
-                    OutputDebugString("[LiveDash] items - " + items.Name.ToString());
+                    OutputDebugString("[LiveDash] items - " + items.Name);
                     if (items.Type.Equals(SensorType.snrWaterFlow) && items.Name.ToLower().Contains("wb"))
                     {
-                        OutputDebugString("[LiveDash] Water flow - " + items.Name.ToString());
-                        listIten.ItemName = "WB In";
-                        listIten.IsCheck = false;
-                        list.Add(listIten);
-                        listIten.ItemName = "WB Out";
-                        listIten.IsCheck = false;
-                        list.Add(listIten);
-                        listIten.ItemName = "WB Flow";
-                        listIten.IsCheck = false;
-                        list.Add(listIten);
+                        OutputDebugString("[LiveDash] Water flow - " + items.Name);
+                        hwItem.ItemName = "WB In";
+                        hwItem.IsCheck = false;
+                        list.Add(hwItem);
+                        hwItem.ItemName = "WB Out";
+                        hwItem.IsCheck = false;
+                        list.Add(hwItem);
+                        hwItem.ItemName = "WB Flow";
+                        hwItem.IsCheck = false;
+                        list.Add(hwItem);
                         break;
                     }
                 }
@@ -601,7 +596,6 @@ namespace LiveDash_UI
                 Btn_Music.Visibility = Visibility.Hidden;
             }
             {
-                List<int> targetDeviceList = new List<int>(ParsingXML.GetInstance().GetDeviceData());
                 if (m_bOLED_Device)
                 {
                     RadioBtn_HW_Click(RadioBtn_S, null);
@@ -651,8 +645,8 @@ namespace LiveDash_UI
                     }
                     else
                     {
-                        PopUpWindow m_NotifyHelp = new PopUpWindow(m_StyleRes, "Warning", "BRIVERIA's device no found !!");
-                        m_NotifyHelp.ShowDialog();
+                        PopUpWindow notifyHelp = new PopUpWindow(m_StyleRes, "Warning", "BRIVERIA's device no found !!");
+                        notifyHelp.ShowDialog();
                         m_Destroy = true;
                         Close();
                     }
@@ -661,8 +655,8 @@ namespace LiveDash_UI
                 {
                     if (!m_bOLED_Device && !m_bOLED2_Device && !m_bAIO_Device && !m_bAIO2_Device && !m_bOLED3_Device)
                     {
-                        PopUpWindow m_NotifyHelp = new PopUpWindow(m_StyleRes, "Warning", "BRIVERIA's device no found !!");
-                        m_NotifyHelp.ShowDialog();
+                        PopUpWindow notifyHelp = new PopUpWindow(m_StyleRes, "Warning", "BRIVERIA's device no found !!");
+                        notifyHelp.ShowDialog();
                         m_Destroy = true;
                         Close();
                     }
@@ -742,9 +736,9 @@ namespace LiveDash_UI
                 }
             }
             Btn_Apply.IsEnabled = false;
-            Text_Pre1.Source = new BitmapImage(new Uri("pack://siteoforigin:,,,/Resource/" + m_StyleFolder + "/TextJpg/textver1.png"));
-            Text_Pre2.Source = new BitmapImage(new Uri("pack://siteoforigin:,,,/Resource/" + m_StyleFolder + "/TextJpg/textver2.png"));
-            Text_Pre3.Source = new BitmapImage(new Uri("pack://siteoforigin:,,,/Resource/" + m_StyleFolder + "/TextJpg/textver3.png"));
+            Text_Pre1.Source = new BitmapImage(new Uri(Parameter.RESOURCE_PATH + m_StyleFolder + "/TextJpg/textver1.png"));
+            Text_Pre2.Source = new BitmapImage(new Uri(Parameter.RESOURCE_PATH + m_StyleFolder + "/TextJpg/textver2.png"));
+            Text_Pre3.Source = new BitmapImage(new Uri(Parameter.RESOURCE_PATH + m_StyleFolder + "/TextJpg/textver3.png"));
         }
         void SetHwMonitorGrid()
         {
@@ -772,11 +766,11 @@ namespace LiveDash_UI
             Image_Gif.Visibility = Visibility.Hidden;
             if (RadioBtn_L.IsChecked == true)
             {
-                Image_Png.Source = new BitmapImage(new Uri("pack://siteoforigin:,,,/Resource/" + m_StyleFolder + "/HW/hw_monitor_fre.png"));
+                Image_Png.Source = new BitmapImage(new Uri(Parameter.RESOURCE_PATH + m_StyleFolder + "/HW/hw_monitor_fre.png"));
             }
             else if (RadioBtn_S.IsChecked == true)
             {
-                Image_Png.Source = new BitmapImage(new Uri("pack://siteoforigin:,,,/Resource/" + m_StyleFolder + "/HW/small_voltage.png"));
+                Image_Png.Source = new BitmapImage(new Uri(Parameter.RESOURCE_PATH + m_StyleFolder + "/HW/small_voltage.png"));
             }
         }
 
@@ -803,7 +797,7 @@ namespace LiveDash_UI
             Image_Gif.Visibility = Visibility.Hidden;
             TextBlock_text.Visibility = Visibility.Hidden;
             OLED_TextBlock.Visibility = Visibility.Hidden;
-            Image_Png.Source = new BitmapImage(new Uri("pack://siteoforigin:,,,/Resource/" + m_StyleFolder + "/HW/temp_dash.png"));
+            Image_Png.Source = new BitmapImage(new Uri(Parameter.RESOURCE_PATH + m_StyleFolder + "/HW/temp_dash.png"));
             Btn_Apply.IsEnabled = false;
         }
 
@@ -832,7 +826,7 @@ namespace LiveDash_UI
             Grid_PG.Visibility = Visibility.Visible;
             Image_Png.Visibility = Visibility.Hidden;
             Image_Gif.Visibility = Visibility.Visible;
-            ImageBehavior.SetAnimatedSource(Image_Gif, new BitmapImage(new Uri("pack://siteoforigin:,,,/Resource/" + m_StyleFolder + "/PG/rog_pre.gif")));
+            ImageBehavior.SetAnimatedSource(Image_Gif, new BitmapImage(new Uri(Parameter.RESOURCE_PATH + m_StyleFolder + "/PG/rog_pre.gif")));
         }
     }
 }

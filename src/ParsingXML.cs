@@ -318,9 +318,9 @@ namespace LiveDash_UI
         public XmlNode rootNode1 = null;
         public XmlNode rootNode2 = null;
         //
-        private XmlNode r = null;
-        private XmlNode r1 = null;
-        private XmlNode r2 = null;
+        private XmlNode profileNode = null;
+        private XmlNode profile1Node = null;
+        private XmlNode profile2Node = null;
         public string profile = null;
         public string profile1 = null;
 
@@ -419,20 +419,20 @@ namespace LiveDash_UI
 
             doc.LoadXml(xmlProfile);
 
-            r = doc.SelectSingleNode("profiles/profile"); //for publish
-            if (r != null)
+            profileNode = doc.SelectSingleNode("profiles/profile"); //for publish
+            if (profileNode != null)
             {
-                MainWindow.CurrentMain.WriteLastProfile = "<profile>" + r.InnerXml.ToString() + "</profile>";
+                MainWindow.CurrentMain.WriteLastProfile = "<profile>" + profileNode.InnerXml + "</profile>";
             }
-            r1 = doc.SelectSingleNode("profiles/profile1"); //for publish
-            if (r1 != null)
+            profile1Node = doc.SelectSingleNode("profiles/profile1"); //for publish
+            if (profile1Node != null)
             {
-                MainWindow.CurrentMain.WriteLastProfile1 = "<profile1>" + r1.InnerXml.ToString() + "</profile1>";
+                MainWindow.CurrentMain.WriteLastProfile1 = "<profile1>" + profile1Node.InnerXml + "</profile1>";
             }
-            r2 = doc.SelectSingleNode("profiles/profile2"); //for publish
-            if (r2 != null)
+            profile2Node = doc.SelectSingleNode("profiles/profile2"); //for publish
+            if (profile2Node != null)
             {
-                MainWindow.CurrentMain.WriteLastProfile2 = "<profile2>" + r2.InnerXml.ToString() + "</profile2>";
+                MainWindow.CurrentMain.WriteLastProfile2 = "<profile2>" + profile2Node.InnerXml + "</profile2>";
             }
             rootNode = doc.SelectSingleNode("profiles/profile/main/single/player"); //for publish
             rootNode1 = doc.SelectSingleNode("profiles/profile1/main/single/player"); //for publish
@@ -449,26 +449,26 @@ namespace LiveDash_UI
             {
                 XmlAttributeCollection attrColInf = rootNode.Attributes;
 
-                if (attrColInf["key"].Value.ToString() == Parameter.PLAY_TYPE_PG)
+                if (attrColInf["key"].Value == Parameter.PLAY_TYPE_PG)
                 {
                     MainWindow.CurrentMain.m_OLEDtype = Parameter.PLAY_TYPE_PG;
                     ReadXmlGifPro(rootNode);
                     MainWindow.CurrentMain.m_GroupMode = "PG";
                 }
-                else if (attrColInf["key"].Value.ToString() == Parameter.PLAY_TYPE_HW)
+                else if (attrColInf["key"].Value == Parameter.PLAY_TYPE_HW)
                 {
                     profile = "profile";
                     MainWindow.CurrentMain.m_OLEDtype = Parameter.PLAY_TYPE_HW;
                     ReadXmlHwMonitorPro(rootNode);
                     MainWindow.CurrentMain.m_GroupMode = "HW";
                 }
-                else if (attrColInf["key"].Value.ToString() == Parameter.PLAY_TYPE_JPG)
+                else if (attrColInf["key"].Value == Parameter.PLAY_TYPE_JPG)
                 {
                     MainWindow.CurrentMain.m_OLEDtype = Parameter.PLAY_TYPE_JPG;
                     ReadXmlJpgPro(rootNode);
                     MainWindow.CurrentMain.m_GroupMode = "PG";
                 }
-                else if (attrColInf["key"].Value.ToString() == Parameter.PLAY_TYPE_TEXT)
+                else if (attrColInf["key"].Value == Parameter.PLAY_TYPE_TEXT)
                 {
                     MainWindow.CurrentMain.m_OLEDtypeText = Parameter.PLAY_TYPE_TEXT;
                     ReadXmlTextPro(rootNode);
@@ -482,26 +482,26 @@ namespace LiveDash_UI
             {
                 XmlAttributeCollection attrColInf = rootNode1.Attributes;
 
-                if (attrColInf["key"].Value.ToString() == Parameter.PLAY_TYPE_PG)
+                if (attrColInf["key"].Value == Parameter.PLAY_TYPE_PG)
                 {
                     MainWindow.CurrentMain.m_OLEDtype1 = Parameter.PLAY_TYPE_PG;
                     ReadXmlGifPro(rootNode1);
                     MainWindow.CurrentMain.m_GroupMode = "PG";
                 }
-                else if (attrColInf["key"].Value.ToString() == Parameter.PLAY_TYPE_HW)
+                else if (attrColInf["key"].Value == Parameter.PLAY_TYPE_HW)
                 {
                     profile1 = "profile1";
                     MainWindow.CurrentMain.m_OLEDtype1 = Parameter.PLAY_TYPE_HW;
                     ReadXmlHwMonitorPro(rootNode1);
                     MainWindow.CurrentMain.m_GroupMode = "HW";
                 }
-                else if (attrColInf["key"].Value.ToString() == Parameter.PLAY_TYPE_JPG)
+                else if (attrColInf["key"].Value == Parameter.PLAY_TYPE_JPG)
                 {
                     MainWindow.CurrentMain.m_OLEDtype1 = Parameter.PLAY_TYPE_JPG;
                     ReadXmlJpgPro(rootNode1);
                     MainWindow.CurrentMain.m_GroupMode = "PG";
                 }
-                else if (attrColInf["key"].Value.ToString() == Parameter.PLAY_TYPE_TEXT)
+                else if (attrColInf["key"].Value == Parameter.PLAY_TYPE_TEXT)
                 {
                     MainWindow.CurrentMain.m_OLEDtypeText1 = Parameter.PLAY_TYPE_TEXT;
                     ReadXmlTextPro(rootNode1);
@@ -516,7 +516,7 @@ namespace LiveDash_UI
                 XmlAttributeCollection attrColInf = rootNode2.Attributes;
                 MainWindow.CurrentMain.m_OLEDtype2 = Parameter.PLAY_TYPE_DEFAULT; //for led mode
 
-                if (attrColInf["key"].Value.ToString() == Parameter.PLAY_TYPE_LED)
+                if (attrColInf["key"].Value == Parameter.PLAY_TYPE_LED)
                 {
                     MainWindow.CurrentMain.m_OLEDtype2 = Parameter.PLAY_TYPE_LED; //for led mode
                     ReadXmlLEDPro(rootNode2);
@@ -809,12 +809,8 @@ namespace LiveDash_UI
             if (node == null)
                 return;
 
-            Dictionary<string, string> NameTable = new HwTable().CurrentInstance().GetNameTable();
-
             while (node != null)
             {
-                XmlAttributeCollection attrColPlay = node.Attributes;
-
                 string name = node.SelectSingleNode("name").InnerText.Replace("\"", "");
                 SensorType type = (SensorType)int.Parse(node.SelectSingleNode("type").InnerText.Replace("\"", ""));
 
