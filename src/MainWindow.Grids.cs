@@ -42,13 +42,13 @@ namespace LiveDash_UI
             TextBlock_Title2.Visibility = Visibility.Hidden;
             TextBlock_Title.Text = "Upload a custom image/animation or choose from the options below.\u00A0Any custom file must be formatted in GIF with a resolution of 256 x 64 pixels and a maximum size of 1.7MB.\u00A0 All files will automatically be converted to grayscale.";
             TextBlock_CusImg.Text = "Custom image/animation";
-            Btn_FileBrowser.Content = (object)"BROWSE";
+            Btn_FileBrowser.Content = "BROWSE";
             TextBlock_PreAni.Text = "Preloaded animation";
             Btn_Info.Visibility = Visibility.Collapsed;
 
-            Btn_PG.Tag = (object)"Click";
-            Btn_Default.Content = (object)"DEFAULT";
-            TabBtn_Livedash.Tag = (object)"Click";
+            Btn_PG.Tag = "Click";
+            Btn_Default.Content = "DEFAULT";
+            TabBtn_Livedash.Tag = "Click";
 
 
 
@@ -60,7 +60,7 @@ namespace LiveDash_UI
             TextBlock_text.Visibility = Visibility.Hidden;
             OLED_TextBlock.Visibility = Visibility.Hidden;
             ImageBehavior.SetAnimatedSource(Image_Gif, new BitmapImage(new Uri(Parameter.RESOURCE_PATH + m_StyleFolder + "/PG/logo_pre.gif")));
-            if (CheckDevice(2821, 6328))
+            if (CheckDevice(0x0B05, 0x18B8))
             {
                 ImageBehavior.SetAnimatedSource(Image_Gif, new BitmapImage(new Uri(Parameter.RESOURCE_PATH + m_StyleFolder + "/PG/logo_pre2.gif")));
             }
@@ -70,9 +70,9 @@ namespace LiveDash_UI
             {
                 TextBlock_Title.Text = "Displays an EQ visualization synchronized with your system audio output.";
 
-                Btn_Music.Tag = (object)"Click";
-                TabBtn_Livedash.Tag = (object)"Click";
-                Btn_Default.Content = (object)"DEFAULT";
+                Btn_Music.Tag = "Click";
+                TabBtn_Livedash.Tag = "Click";
+                Btn_Default.Content = "DEFAULT";
 
 
                 Grid_Music.Visibility = Visibility.Visible;
@@ -85,9 +85,9 @@ namespace LiveDash_UI
             {
                 TextBlock_Title.Text = "Displays an EQ visualization synchronized with your system audio output.";
 
-                Btn_Music.Tag = (object)"Click";
-                TabBtn_Livedash.Tag = (object)"Click";
-                Btn_Default.Content = (object)"DEFAULT";
+                Btn_Music.Tag = "Click";
+                TabBtn_Livedash.Tag = "Click";
+                Btn_Default.Content = "DEFAULT";
 
                 Grid_Music.Visibility = Visibility.Visible;
                 Grid_HW.Visibility = Visibility.Hidden;
@@ -102,15 +102,15 @@ namespace LiveDash_UI
         private void SetTEXTGrid()
         {
             m_GroupMode = "TEXT";
-            Btn_Default.Content = (object)"CLEAR";
+            Btn_Default.Content = "CLEAR";
 
 
             TextBlock_Title.Text = "Display your own strings with preset ELVAVEL logos.";
             TextBlock_step1.Text = "STEP 1. Choose an image";
             TextBlock_step2.Text = "STEP 2. Type text";
 
-            Btn_TEXT.Tag = (object)"Click";
-            TabBtn_Livedash.Tag = (object)"Click";
+            Btn_TEXT.Tag = "Click";
+            TabBtn_Livedash.Tag = "Click";
 
             Grid_TEXT.Visibility = Visibility.Visible;
             Grid_HW.Visibility = Visibility.Hidden;
@@ -438,10 +438,10 @@ namespace LiveDash_UI
             AIO_TextBlock_Cycle.Text = "Cycle";
             AIO_TextBlock_CycleUnit.Text = "sec";
             AIO_TextBlock_HW.Text = "Display";
-            Btn_Default.Content = (object)"DEFAULT";
+            Btn_Default.Content = "DEFAULT";
 
-            AIO_Btn_HW.Tag = (object)"Click";
-            TabBtn_AIO.Tag = (object)"Click";
+            AIO_Btn_HW.Tag = "Click";
+            TabBtn_AIO.Tag = "Click";
             AIO_Grid_HW.Visibility = Visibility.Visible;
             AIO_Grid_PG.Visibility = Visibility.Hidden;
             AIO_Grid_TEXT.Visibility = Visibility.Hidden;
@@ -491,13 +491,13 @@ namespace LiveDash_UI
             AIO_TextBlock_PG.Text = "Upload a custom image or choose from the preloaded animations below.";
             AIO_TextBlock_PG_CHECK.Text = "Set to default boot gif file";
             AIO_TextBlock_CusImg.Text = "Custom image / animation";
-            AIO_Btn_FileBrowser.Content = (object)"BROWSE";
+            AIO_Btn_FileBrowser.Content = "BROWSE";
             AIO_TextBlock_PreAni.Text = "Preloaded image / animation";
             AIO_TextBlock_PG_Title.Text = "JPG Image: ";
             AIO_TextBlock_PG_Title2.Text = "GIF Animation: ";
-            Btn_Default.Content = (object)"DEFAULT";
-            AIO_Btn_PG.Tag = (object)"Click";
-            TabBtn_AIO.Tag = (object)"Click";
+            Btn_Default.Content = "DEFAULT";
+            AIO_Btn_PG.Tag = "Click";
+            TabBtn_AIO.Tag = "Click";
             AIO_Grid_HW.Visibility = Visibility.Hidden;
             AIO_Grid_PG.Visibility = Visibility.Visible;
             AIO_Grid_TEXT.Visibility = Visibility.Hidden;
@@ -513,7 +513,7 @@ namespace LiveDash_UI
         {
             m_GroupMode = "TEXT";
 
-            Btn_Default.Content = (object)"CLEAR";
+            Btn_Default.Content = "CLEAR";
 
             AIO_Grid_HW.Visibility = Visibility.Hidden;
             AIO_Grid_PG.Visibility = Visibility.Hidden;
@@ -527,8 +527,8 @@ namespace LiveDash_UI
             TextBlock_Text_step1.Text = "STEP 1. Choose an image";
             TextBlock_Text_step2.Text = "STEP 2. Type text (English Only)";
             AIO_TextBlock_Title.Text = "Display your own strings with preset ELVAVEL logos.";
-            AIO_Btn_TEXT.Tag = (object)"Click";
-            TabBtn_AIO.Tag = (object)"Click";
+            AIO_Btn_TEXT.Tag = "Click";
+            TabBtn_AIO.Tag = "Click";
             AIO_Image_Png.Source = new BitmapImage(new Uri("pack://siteoforigin:,,,/Resource//Elvavel/TextJpg/bg1_n.png"));
             Btn_Apply.IsEnabled = false;
         }
@@ -539,8 +539,8 @@ namespace LiveDash_UI
                 SetLightingDefault(int.Parse(listLighting[0]));
             else if (m_OLEDtype2 == null)
             {
-                clockwise.Tag = (object)"Click";
-                counterClockwise.Tag = (object)"";
+                clockwise.Tag = "Click";
+                counterClockwise.Tag = "";
             }
             else if (m_OLEDtype2 == Parameter.PLAY_TYPE_DEFAULT)
             {
@@ -554,7 +554,7 @@ namespace LiveDash_UI
 
             AIO_Image_Png2.Visibility = Visibility.Collapsed;
             AIO_Grid_SWITCH.Visibility = Visibility.Collapsed;
-            Btn_Default.Content = (object)"DEFAULT";
+            Btn_Default.Content = "DEFAULT";
             m_GroupMode = "LED";
             AIO_Grid_HW.Visibility = Visibility.Hidden;
             AIO_Grid_PG.Visibility = Visibility.Hidden;
@@ -567,8 +567,8 @@ namespace LiveDash_UI
             AIO_TextBlock_Title.Text = "Adjust the lighting effects of your all-in-one cooler.";
             Dir_textblock.Text = "DIRECTION";
             Speed_textblock.Text = "SPEED";
-            AIO_Btn_Lighting.Tag = (object)"Click";
-            TabBtn_AIO.Tag = (object)"Click";
+            AIO_Btn_Lighting.Tag = "Click";
+            TabBtn_AIO.Tag = "Click";
             Btn_Apply.IsEnabled = false;
         }
         private void SetLightingDefault(int effect)
@@ -601,7 +601,7 @@ namespace LiveDash_UI
 
             if (m_Text == "OLED_2")
             {
-                if (int.Parse(listText[0]) == WH_KEYBOARD_LL)
+                if (int.Parse(listText[0]) == 13)
                     RadioBtn_TEXT_Click(RadioBtn_1, null);
                 else if (int.Parse(listText[0]) == 14)
                     RadioBtn_TEXT_Click(RadioBtn_2, null);
@@ -676,9 +676,9 @@ namespace LiveDash_UI
             MB2_TextBlock_Cycle.Text = "Cycle";
             MB2_TextBlock_CycleUnit.Text = "sec";
             MB2_TextBlock_HW.Text = "Display";
-            Btn_Default.Content = (object)"DEFAULT";
-            MB2_Btn_HW.Tag = (object)"Click";
-            TabBtn_MB2.Tag = (object)"Click";
+            Btn_Default.Content = "DEFAULT";
+            MB2_Btn_HW.Tag = "Click";
+            TabBtn_MB2.Tag = "Click";
             MB2_Grid_HW.Visibility = Visibility.Visible;
             MB2_Grid_PG.Visibility = Visibility.Hidden;
             MB2_Grid_TEXT.Visibility = Visibility.Hidden;

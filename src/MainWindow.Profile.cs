@@ -187,25 +187,25 @@ namespace LiveDash_UI
         {
             XElement player;
             XElement profile;
-            string PlayType = "";
+            string profileName = "";
 
             if (playType.Contains(Parameter.PLAY_TYPE_PG))
             {
                 player = PGProfile();
                 if (m_play_device == "OLED_2" || m_play_device == "OLED")
                 {
-                    PlayType = "profile";
+                    profileName = "profile";
                 }
                 else if (m_play_device == "AIO_PANEL")
                 {
-                    PlayType = "profile1";
+                    profileName = "profile1";
                 }
                 else if (m_play_device == "OLED_AIO")
                 {
-                    PlayType = "profile1";
+                    profileName = "profile1";
                 }
 
-                profile = new XElement(PlayType,
+                profile = new XElement(profileName,
                             new XElement("main",
                                 new XElement("single",
                                     new XElement("player",
@@ -221,7 +221,7 @@ namespace LiveDash_UI
                 player = HwProfile();
                 if (m_play_device == "OLED")
                 {
-                    PlayType = "profile";
+                    profileName = "profile";
                     if (RadioBtn_S.IsChecked.Value)
                     {
                         m_PlayMode = 0;
@@ -233,18 +233,18 @@ namespace LiveDash_UI
                 }
                 else if (m_play_device == "OLED_2")
                 {
-                    PlayType = "profile";
+                    profileName = "profile";
                 }
                 else if (m_play_device == "AIO_PANEL")
                 {
-                    PlayType = "profile1";
+                    profileName = "profile1";
                 }
                 else if (m_play_device == "OLED_AIO")
                 {
-                    PlayType = "profile1";
+                    profileName = "profile1";
                 }
 
-                profile = new XElement(PlayType,
+                profile = new XElement(profileName,
                             new XElement("main",
                                 new XElement("single",
                                     new XElement("player",
@@ -259,18 +259,18 @@ namespace LiveDash_UI
                 player = JPGProfile();
                 if (m_play_device == "OLED_2" || m_play_device == "OLED")
                 {
-                    PlayType = "profile";
+                    profileName = "profile";
                 }
                 else if (m_play_device == "AIO_PANEL")
                 {
-                    PlayType = "profile1";
+                    profileName = "profile1";
                 }
                 else if (m_play_device == "OLED_AIO")
                 {
-                    PlayType = "profile1";
+                    profileName = "profile1";
                 }
 
-                profile = new XElement(PlayType,
+                profile = new XElement(profileName,
                             new XElement("main",
                                 new XElement("single",
                                     new XElement("player",
@@ -301,18 +301,18 @@ namespace LiveDash_UI
                 player = TextProfile();
                 if (m_play_device == "OLED_2" || m_play_device == "OLED")
                 {
-                    PlayType = "profile";
+                    profileName = "profile";
                 }
                 else if (m_play_device == "AIO_PANEL")
                 {
-                    PlayType = "profile1";
+                    profileName = "profile1";
                 }
                 else if (m_play_device == "OLED_AIO")
                 {
-                    PlayType = "profile1";
+                    profileName = "profile1";
                 }
 
-                profile = new XElement(PlayType,
+                profile = new XElement(profileName,
                             new XElement("main",
                                 new XElement("single",
                                     new XElement("player",
@@ -327,22 +327,22 @@ namespace LiveDash_UI
                 player = new XElement("default");
                 if (m_play_device == "OLED_2" || m_play_device == "OLED")
                 {
-                    PlayType = "profile";
+                    profileName = "profile";
                 }
                 else if (m_play_device == "AIO_PANEL")
                 {
-                    PlayType = "profile1";
+                    profileName = "profile1";
                 }
                 else if (m_play_device == "OLED_AIO")
                 {
-                    PlayType = "profile1";
+                    profileName = "profile1";
                 }
                 else if (m_play_device == "AIO_LED")
                 {
-                    PlayType = "profile2";
+                    profileName = "profile2";
                 }
 
-                profile = new XElement(PlayType,
+                profile = new XElement(profileName,
                             new XElement("main",
                                 new XElement("single",
                                     new XElement("player",
@@ -653,7 +653,6 @@ namespace LiveDash_UI
         private void Group_Btn_Click(object sender, RoutedEventArgs e)
         {
             Button group = (Button)sender;
-            string Directory = AppDomain.CurrentDomain.BaseDirectory;
             InitialGroup();
 
             switch (group.Name)
