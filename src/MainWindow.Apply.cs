@@ -112,8 +112,7 @@ namespace LiveDash_UI
                     {
                         if (btn == AIO_Btn_FileBrowser)
                         {
-                            string TempString = dlg.FileName.ToString();
-                            AIO_TextBlock_FileBrowser.Text = TempString;
+                            AIO_TextBlock_FileBrowser.Text = dlg.FileName;
                             byte[] buffer = new byte[256];
                             buffer[0] = 0x80;
                             WriteCommand(0x0B05, 0x1887, 0x60, buffer);
@@ -169,7 +168,7 @@ namespace LiveDash_UI
                     string filename = dlg.FileName;
                     try
                     {
-                        MB2_TextBlock_FileBrowser.Text = dlg.FileName.ToString();
+                        MB2_TextBlock_FileBrowser.Text = dlg.FileName;
 
                         Btn_Apply.IsEnabled = true;
 
@@ -560,11 +559,8 @@ namespace LiveDash_UI
                         tempStr = tempStr + WriteLastProfile + WriteLastProfile1;
                     }
 
-                    object[] prarams = { "<profiles>" + tempStr + "</profiles>" };
-
-                    m_ComArgvment = prarams;
-                    System.Threading.Thread thread_ = new System.Threading.Thread(this.ComService_Oled_SetProfile);
-                    thread_.Start();
+                    m_ComArgvment = new object[] { "<profiles>" + tempStr + "</profiles>" };
+                    new System.Threading.Thread(ComService_Oled_SetProfile).Start();
 
                     // Recover
                     Btn_Apply.IsEnabled = false;
@@ -609,16 +605,14 @@ namespace LiveDash_UI
                         if (msg.Btn_OK.Tag.Equals("Click"))
                         {
                             msg.Close();
-                            string str = Parameter.PLAY_TYPE_DEFAULT;
-
                             LoadProfile();
-                            string tempStr = SetProfile(str).ToString();
+                            string tempStr = SetProfile(Parameter.PLAY_TYPE_DEFAULT).ToString();
 
                             // Special Handle, if applying LED ,add pannel setting                            
                             if (m_play_device == "AIO_PANEL")
                             {
                                 m_play_device = "AIO_LED";
-                                string tempStr1 = SetProfile(str).ToString();
+                                string tempStr1 = SetProfile(Parameter.PLAY_TYPE_DEFAULT).ToString();
                                 tempStr = tempStr + WriteLastProfile + tempStr1;
 
                                 m_play_device = "AIO_PANEL";
@@ -639,9 +633,7 @@ namespace LiveDash_UI
                                 }
                             }
 
-                            object[] prarams = { "<profiles>" + tempStr + "</profiles>" };
-
-                            m_ComArgvment = prarams;
+                            m_ComArgvment = new object[] { "<profiles>" + tempStr + "</profiles>" };
                         }
                         LED_Effect_comboBox.SelectedIndex = 4;
                         clockwise_Click(counterClockwise, null);
@@ -654,10 +646,8 @@ namespace LiveDash_UI
                         // Recover
                         Btn_Apply.IsEnabled = false;
 
-                        string str = Parameter.PLAY_TYPE_DEFAULT;
-
                         LoadProfile();
-                        string tempStr = SetProfile(str).ToString();
+                        string tempStr = SetProfile(Parameter.PLAY_TYPE_DEFAULT).ToString();
                         if (tempStr.Contains("<profile>"))
                         {
                             tempStr = tempStr + WriteLastProfile1 + WriteLastProfile2;
@@ -670,8 +660,7 @@ namespace LiveDash_UI
                         {
                             tempStr = tempStr + WriteLastProfile + WriteLastProfile1;
                         }
-                        object[] prarams = { "<profiles>" + tempStr + "</profiles>" };
-                        m_ComArgvment = prarams;
+                        m_ComArgvment = new object[] { "<profiles>" + tempStr + "</profiles>" };
                     }
                     else
                     {
@@ -685,10 +674,8 @@ namespace LiveDash_UI
                             m_play_device = "OLED";
                         }
 
-                        string str = Parameter.PLAY_TYPE_DEFAULT;
-
                         LoadProfile();
-                        string tempStr = SetProfile(str).ToString();
+                        string tempStr = SetProfile(Parameter.PLAY_TYPE_DEFAULT).ToString();
                         if (tempStr.Contains("<profile>"))
                         {
                             tempStr += WriteLastProfile1;
@@ -698,9 +685,7 @@ namespace LiveDash_UI
                             tempStr += WriteLastProfile;
                         }
 
-                        object[] prarams = { "<profiles>" + tempStr + "</profiles>" };
-
-                        m_ComArgvment = prarams;
+                        m_ComArgvment = new object[] { "<profiles>" + tempStr + "</profiles>" };
 
                         if (Btn_HW.Tag.Equals("Click"))
                         {
@@ -726,8 +711,7 @@ namespace LiveDash_UI
                         }
                     }
 
-                    System.Threading.Thread thread_ = new System.Threading.Thread(this.ComService_Oled_SetProfile);
-                    thread_.Start();
+                    new System.Threading.Thread(ComService_Oled_SetProfile).Start();
                 }
                 catch (Exception)
                 {
@@ -834,14 +818,14 @@ namespace LiveDash_UI
             {
                 case "RadioBtn_L":
                     {
-                        Image_Png.Source = new BitmapImage(new Uri(@Parameter.RESOURCE_PATH + m_StyleFolder + "/HW/hw_monitor_fre.png"));
+                        Image_Png.Source = new BitmapImage(new Uri(Parameter.RESOURCE_PATH + m_StyleFolder + "/HW/hw_monitor_fre.png"));
                         m_PlayMode = 1;
                         RadioBtn_L.IsChecked = true;
                     }
                     break;
                 case "RadioBtn_S":
                     {
-                        Image_Png.Source = new BitmapImage(new Uri(@Parameter.RESOURCE_PATH + m_StyleFolder + "/HW/small_voltage.png"));
+                        Image_Png.Source = new BitmapImage(new Uri(Parameter.RESOURCE_PATH + m_StyleFolder + "/HW/small_voltage.png"));
                         m_PlayMode = 0;
                         RadioBtn_S.IsChecked = true;
                     }
