@@ -230,8 +230,6 @@ namespace LiveDash_UI {
         private void worker_ProgressChanged(object sender, ProgressChangedEventArgs e)
         {
             UpdateProgress.Value = e.ProgressPercentage;
-            double progressPercentage = UpdateProgress.Value;
-            double allPercentage = UpdateProgress.Maximum;
         }
 
         private void worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e) {

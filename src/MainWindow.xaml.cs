@@ -235,7 +235,7 @@ namespace LiveDash_UI
             ucColorG_Static.setValue(0);
             ucColorB_Static.setValue(0);
 
-            SetHSLParamsFromRGB(System.Convert.ToInt32(255), System.Convert.ToInt32(0), System.Convert.ToInt32(0));
+            SetHSLParamsFromRGB(255, 0, 0);
             this.LED_Effect_comboBox.SelectedIndex = 0;
             this.LED_Effect_comboBox.ItemsSource = LoadComboBoxData();
 

@@ -17,9 +17,9 @@ public NumericUpDown()
 	}
 	public void setValue(int iValue)
 	{
-		if ( iValue <= 0 )
+		if ( iValue <= MIN )
 		{
-			tbColor.Text = (0).ToString();
+			tbColor.Text = MIN.ToString();
 			return;
 		}
 		if ( iValue >= NumericUpDown.MAX )
@@ -44,11 +44,11 @@ public NumericUpDown()
 		}
 		this.tbColor.ScrollToEnd();
 		setValue(iValue);
-		if( Convert.ToInt32( tbColor.Text ) <= 0 )
+		if( Convert.ToInt32( tbColor.Text ) <= MIN )
 		{
 			this.tbColor.ScrollToEnd();
-			setValue(0);
-			return 0;
+			setValue(MIN);
+			return MIN;
 		}
 		if( Convert.ToInt32( tbColor.Text ) >= NumericUpDown.MAX )
 		{
@@ -74,7 +74,7 @@ public NumericUpDown()
 		}
 		else
 		{
-			if( Convert.ToInt32( tbColor.Text ) <= 0 )
+			if( Convert.ToInt32( tbColor.Text ) <= MIN )
 				return;
 			tbColor.Text = ( Convert.ToInt32( tbColor.Text ) - 1 ).ToString();
 		}
@@ -87,17 +87,17 @@ public NumericUpDown()
 		{
 			tbColor.Text = ( 0 ).ToString();
 		}
-		if( (Button)sender == btnUp )
+		if( sender == btnUp )
 		{
 			tbColor.Text = (Convert.ToInt32(tbColor.Text) + 1).ToString();
 		}
-		else if( (Button)sender == btnDown )
+		else if( sender == btnDown )
 		{
 			tbColor.Text = (Convert.ToInt32(tbColor.Text) - 1).ToString();
 		}
-		if( Convert.ToInt32( tbColor.Text ) <= 0 )
+		if( Convert.ToInt32( tbColor.Text ) <= MIN )
 		{
-			tbColor.Text = ( 0 ).ToString();
+			tbColor.Text = MIN.ToString();
 		}
 		if( Convert.ToInt32( tbColor.Text ) >= NumericUpDown.MAX )
 		{

@@ -39,7 +39,7 @@ namespace LiveDash_UI
             m_bTb03 = false;
             m_bTb04 = false;
             #region TB_01
-            if (sender as TextBox == Tb_Test01)
+            if (sender == Tb_Test01)
             {
                 if (e.Key == Key.Back || e.Key == Key.Right || e.Key == Key.Left)
                 {
@@ -78,7 +78,7 @@ namespace LiveDash_UI
             }
             #endregion
             #region TB_02
-            if (sender as TextBox == Tb_Test02)
+            if (sender == Tb_Test02)
             {
                 m_bBack02 = false;
                 if (e.Key == Key.Back && Tb_Test01.Text.Length < MAX && Tb_Test02.Text == "" && Tb_Test02.SelectionStart == 0)
@@ -182,7 +182,7 @@ namespace LiveDash_UI
             #endregion
             #region TB_03
             // Tb_Test03
-            if (sender as TextBox == Tb_Test03)
+            if (sender == Tb_Test03)
             {
                 m_bBack03 = false;
                 if (e.Key == Key.Back && Tb_Test02.Text.Length < MAX && Tb_Test03.Text == "" && Tb_Test03.SelectionStart == 0)
@@ -289,7 +289,7 @@ namespace LiveDash_UI
             #endregion
             #region TB_04
             // Tb_Test04
-            if (sender as TextBox == Tb_Test04)
+            if (sender == Tb_Test04)
             {
                 m_bBack04 = false;
                 if (e.Key == Key.Back && Tb_Test03.Text == "" && Tb_Test04.Text != "" && Tb_Test04.SelectionStart == 0)
@@ -362,19 +362,19 @@ namespace LiveDash_UI
 
         private void TextBox_MouseDown(object sender, MouseButtonEventArgs e)
         {
-            if (sender as TextBox == Tb_Test01)
+            if (sender == Tb_Test01)
             {
                 m_bTb01 = true;
             }
-            if (sender as TextBox == Tb_Test02)
+            if (sender == Tb_Test02)
             {
                 m_bTb02 = true;
             }
-            if (sender as TextBox == Tb_Test03)
+            if (sender == Tb_Test03)
             {
                 m_bTb03 = true;
             }
-            if (sender as TextBox == Tb_Test04)
+            if (sender == Tb_Test04)
             {
                 m_bTb04 = true;
             }
@@ -387,7 +387,7 @@ namespace LiveDash_UI
         {
             MainWindow.CurrentMain.Btn_Apply.IsEnabled = true;
             #region TB_01
-            if (sender as TextBox == Tb_Test01)
+            if (sender == Tb_Test01)
             {
                 MainWindow.CurrentMain.AIO_TextBlock_text1.Text = Tb_Test01.Text;
                 if (Tb_Test01.Text.Length >= MAX && !m_bTb01 && Tb_Test01.Text.Length != MAX)
@@ -423,7 +423,7 @@ namespace LiveDash_UI
             }
             #endregion
             #region TB_02
-            if (sender as TextBox == Tb_Test02)
+            if (sender == Tb_Test02)
             {
                 MainWindow.CurrentMain.AIO_TextBlock_text2.Text = Tb_Test02.Text;
                 if (Tb_Test02.Text.Length >= MAX && !m_bTb02 && Tb_Test02.Text.Length != MAX)
@@ -460,7 +460,7 @@ namespace LiveDash_UI
             }
             #endregion
             #region TB_03
-            if (sender as TextBox == Tb_Test03)
+            if (sender == Tb_Test03)
             {
                 MainWindow.CurrentMain.AIO_TextBlock_text3.Text = Tb_Test03.Text;
                 if (Tb_Test03.Text.Length >= MAX && !m_bTb03 && Tb_Test03.Text.Length != MAX)
@@ -496,7 +496,7 @@ namespace LiveDash_UI
             }
             #endregion
             #region TB_04
-            if (sender as TextBox == Tb_Test04)
+            if (sender == Tb_Test04)
             {
                 MainWindow.CurrentMain.AIO_TextBlock_text4.Text = Tb_Test04.Text;
                 if (Tb_Test04.Text.Length >= MAX && !m_bTb04 && Tb_Test04.SelectionStart != Tb_Test04.Text.Length && !m_bMAX04)
@@ -512,7 +512,7 @@ namespace LiveDash_UI
         private void TextBox_KeyDown(object sender, KeyEventArgs e)
         {
             #region TB_01
-            if (sender as TextBox == Tb_Test01)
+            if (sender == Tb_Test01)
             {
                 if (Tb_Test01.Text.Length == MAX && !m_bTb01 && Tb_Test01.SelectionStart == Tb_Test01.Text.Length)
                 {
@@ -567,7 +567,7 @@ namespace LiveDash_UI
             }
             #endregion
             #region TB_02
-            if (sender as TextBox == Tb_Test02)
+            if (sender == Tb_Test02)
             {
                 if (Tb_Test02.Text.Length == MAX && !m_bTb02 && Tb_Test02.SelectionStart == Tb_Test02.Text.Length)
                 {
@@ -610,7 +610,7 @@ namespace LiveDash_UI
             }
             #endregion
             #region TB_03
-            if (sender as TextBox == Tb_Test03)
+            if (sender == Tb_Test03)
             {
                 if (Tb_Test03.Text.Length == MAX && !m_bTb03 && Tb_Test03.SelectionStart == Tb_Test03.Text.Length)
                 {
@@ -643,7 +643,7 @@ namespace LiveDash_UI
             }
             #endregion
             #region TB_04
-            if (sender as TextBox == Tb_Test04)
+            if (sender == Tb_Test04)
             {
                 if (Tb_Test04.Text.Length >= MAX && !m_bTb04 && Tb_Test04.SelectionStart != Tb_Test04.Text.Length)
                 {
