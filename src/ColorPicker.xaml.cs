@@ -389,7 +389,7 @@ namespace LiveDash_UI
 
         public void RGBtoHSL(double dbColorR, double dbColorG, double dbColorB, ref double dbH, ref double dbS, ref double dbL)
         {
-            CircleRGB.Fill = new SolidColorBrush(System.Windows.Media.Color.FromArgb(Convert.ToByte(255), Convert.ToByte(Convert.ToInt32(dbColorR)), Convert.ToByte(Convert.ToInt32(dbColorG)), Convert.ToByte(Convert.ToInt32(dbColorB))));
+            CircleRGB.Fill = new SolidColorBrush(System.Windows.Media.Color.FromArgb(255, Convert.ToByte(Convert.ToInt32(dbColorR)), Convert.ToByte(Convert.ToInt32(dbColorG)), Convert.ToByte(Convert.ToInt32(dbColorB))));
             dbColorR = dbColorR / 255;
             dbColorG = dbColorG / 255;
             dbColorB = dbColorB / 255;
@@ -524,7 +524,7 @@ namespace LiveDash_UI
             dbS = dbS_tmp;
         }
 
-        private double transfrom_t_C(double t_C)
+        private double transform_t_C(double t_C)
         {
             if (t_C < 0)
             {
@@ -540,7 +540,7 @@ namespace LiveDash_UI
             }
         }
 
-        private double transfrom_t_C_to_Color_C(double p, double q, double t_C)
+        private double transform_t_C_to_Color_C(double p, double q, double t_C)
         {
             if (t_C < (1.0 / 6.0))
             {
@@ -574,17 +574,17 @@ namespace LiveDash_UI
             //計算紅色輪角度比例色彩空間基準
             double aH = ((ColorWheelSlider.Value % 360) / 360);
 
-            double t_R = transfrom_t_C(aH + (1.0 / 3.0));
-            double t_G = transfrom_t_C(aH);
-            double t_B = transfrom_t_C(aH - (1.0 / 3.0));
+            double t_R = transform_t_C(aH + (1.0 / 3.0));
+            double t_G = transform_t_C(aH);
+            double t_B = transform_t_C(aH - (1.0 / 3.0));
 
 
 
             //計算內環
             //距離比例外環內頂角
-            double innerScale3 = ((TriangleGrid.Height / 2) * oCenter.X + (75 * oCenter.Y) - (TriangleGrid.Height * 75)) / (-((Math.Pow((double)TriangleGrid.Height / 2, 2)) + (Math.Pow((double)75, 2))));
+            double innerScale3 = ((TriangleGrid.Height / 2) * oCenter.X + (75 * oCenter.Y) - (TriangleGrid.Height * 75)) / (-((Math.Pow(TriangleGrid.Height / 2, 2)) + (Math.Pow(75, 2))));
             //距三角形底邊比例外環內頂角
-            double innerScale1 = (((double)TriangleGrid.Width / 2) * oCenter.Y - TriangleGrid.Height * oCenter.X + TriangleGrid.Width / 2 * TriangleGrid.Height) / ((Math.Pow((double)TriangleGrid.Height, 2)) + (Math.Pow((double)TriangleGrid.Width / 2, 2)));
+            double innerScale1 = ((TriangleGrid.Width / 2) * oCenter.Y - TriangleGrid.Height * oCenter.X + TriangleGrid.Width / 2 * TriangleGrid.Height) / ((Math.Pow(TriangleGrid.Height, 2)) + (Math.Pow(TriangleGrid.Width / 2, 2)));
 
             double ss = (75 - oCenter.X - (TriangleGrid.Height / 2) * innerScale3) / 75;
             double ll = (oCenter.Y - (TriangleGrid.Width / 2) * innerScale1) / TriangleGrid.Height;
@@ -611,9 +611,9 @@ namespace LiveDash_UI
             }
             else
             {
-                argbColorTemp.R = Convert.ToByte(transfrom_t_C_to_Color_C(ff, cc, t_R) * 255);
-                argbColorTemp.G = Convert.ToByte(transfrom_t_C_to_Color_C(ff, cc, t_G) * 255);
-                argbColorTemp.B = Convert.ToByte(transfrom_t_C_to_Color_C(ff, cc, t_B) * 255);
+                argbColorTemp.R = Convert.ToByte(transform_t_C_to_Color_C(ff, cc, t_R) * 255);
+                argbColorTemp.G = Convert.ToByte(transform_t_C_to_Color_C(ff, cc, t_G) * 255);
+                argbColorTemp.B = Convert.ToByte(transform_t_C_to_Color_C(ff, cc, t_B) * 255);
             }
 
             return argbColorTemp;
@@ -626,25 +626,25 @@ namespace LiveDash_UI
             //計算紅色輪角度比例色彩空間基準
             double aH = ((ColorWheelSlider.Value % 360) / 360);
 
-            double t_R = transfrom_t_C(aH + (1.0 / 3.0));
-            double t_G = transfrom_t_C(aH);
-            double t_B = transfrom_t_C(aH - (1.0 / 3.0));
+            double t_R = transform_t_C(aH + (1.0 / 3.0));
+            double t_G = transform_t_C(aH);
+            double t_B = transform_t_C(aH - (1.0 / 3.0));
 
-            double dS_tpm = dS;
+            double dS_tmp = dS;
             double dL_tmp = dL;
             double cc = 0;
             if (dL_tmp < 0.50)
             {
-                cc = dL_tmp * (1 + dS_tpm);
+                cc = dL_tmp * (1 + dS_tmp);
             }
             else
             {
-                cc = dL_tmp + dS_tpm - dL_tmp * dS_tpm;
+                cc = dL_tmp + dS_tmp - dL_tmp * dS_tmp;
             }
 
             double ff = 2 * dL_tmp - cc;
 
-            double tR = dS_tpm;
+            double tR = dS_tmp;
             double tG = dL_tmp;
 
             if (tR == 0)
@@ -655,9 +655,9 @@ namespace LiveDash_UI
             }
             else
             {
-                argbColorTemp.R = Convert.ToByte(transfrom_t_C_to_Color_C(ff, cc, t_R) * 255);
-                argbColorTemp.G = Convert.ToByte(transfrom_t_C_to_Color_C(ff, cc, t_G) * 255);
-                argbColorTemp.B = Convert.ToByte(transfrom_t_C_to_Color_C(ff, cc, t_B) * 255);
+                argbColorTemp.R = Convert.ToByte(transform_t_C_to_Color_C(ff, cc, t_R) * 255);
+                argbColorTemp.G = Convert.ToByte(transform_t_C_to_Color_C(ff, cc, t_G) * 255);
+                argbColorTemp.B = Convert.ToByte(transform_t_C_to_Color_C(ff, cc, t_B) * 255);
             }
 
             return argbColorTemp;
@@ -687,9 +687,9 @@ namespace LiveDash_UI
             //計算紅色輪角度比例色彩空間基準
             double a_H = ((dH % 360) / 360);
 
-            double t_R = transfrom_t_C(a_H + (1.0 / 3.0));
-            double t_G = transfrom_t_C(a_H);
-            double t_B = transfrom_t_C(a_H - (1.0 / 3.0));
+            double t_R = transform_t_C(a_H + (1.0 / 3.0));
+            double t_G = transform_t_C(a_H);
+            double t_B = transform_t_C(a_H - (1.0 / 3.0));
 
             double oS = dS;
             double oL = dL;
@@ -713,14 +713,14 @@ namespace LiveDash_UI
             }
             else
             {
-                argbColorTemp.R = Convert.ToByte(transfrom_t_C_to_Color_C(ff, cc, t_R) * 255);
-                argbColorTemp.G = Convert.ToByte(transfrom_t_C_to_Color_C(ff, cc, t_G) * 255);
-                argbColorTemp.B = Convert.ToByte(transfrom_t_C_to_Color_C(ff, cc, t_B) * 255);
+                argbColorTemp.R = Convert.ToByte(transform_t_C_to_Color_C(ff, cc, t_R) * 255);
+                argbColorTemp.G = Convert.ToByte(transform_t_C_to_Color_C(ff, cc, t_G) * 255);
+                argbColorTemp.B = Convert.ToByte(transform_t_C_to_Color_C(ff, cc, t_B) * 255);
             }
 
 
             //转化RGB
-            CircleRGB.Fill = new SolidColorBrush(System.Windows.Media.Color.FromArgb(Convert.ToByte(255), argbColorTemp.R, argbColorTemp.G, argbColorTemp.B));
+            CircleRGB.Fill = new SolidColorBrush(System.Windows.Media.Color.FromArgb(255, argbColorTemp.R, argbColorTemp.G, argbColorTemp.B));
 
             return argbColorTemp;
         }
