@@ -152,7 +152,7 @@ namespace LiveDash_UI
 
                     int AddToTb02 = MAX - Tb_Test01.Text.Length;
 
-                    int m_ciExistence = Tb_Test02.Text.Length;
+                    int iLen = Tb_Test02.Text.Length;
 
                     
 
@@ -162,7 +162,6 @@ namespace LiveDash_UI
                       
                         Temp02_before = Tb_Test02.Text.Substring(0, AddToTb02);
 
-                        int isLeft = Tb_Test02.Text.Length;
 
                         Temp02_rear = Tb_Test02.Text.Substring(AddToTb02);
 
@@ -174,7 +173,7 @@ namespace LiveDash_UI
                     }
 
 
-                    if(m_ciExistence <=AddToTb02&&Tb_Test01.Text.Length != MAX)
+                    if(iLen <=AddToTb02&&Tb_Test01.Text.Length != MAX)
                     {
                         Tb_Test01.Text = Tb_Test01.Text + Tb_Test02.Text + " ";
 
@@ -355,13 +354,12 @@ namespace LiveDash_UI
 
                     int AddTo03 = MAX - Tb_Test02.Text.Length;
 
-                    int m_ciExistence = Tb_Test03.Text.Length;
+                    int iLen = Tb_Test03.Text.Length;
 
                     if (Tb_Test03.Text.Length > AddTo03 && Tb_Test02.Text.Length < MAX)
                     {
                         Temp03_before = Tb_Test03.Text.Substring(0, AddTo03);
 
-                        int isLeft = Tb_Test03.Text.Length;
 
 
                         Temp03_rear = Tb_Test03.Text.Substring(AddTo03);
@@ -371,7 +369,7 @@ namespace LiveDash_UI
                     }
 
 
-                    if(m_ciExistence <= AddTo03 && Tb_Test02.Text.Length != MAX)
+                    if(iLen <= AddTo03 && Tb_Test02.Text.Length != MAX)
                     {
                         
                       
@@ -532,13 +530,12 @@ namespace LiveDash_UI
 
                     int AddTo04 = MAX - Tb_Test03.Text.Length;
 
-                    int m_ciExistence = Tb_Test04.Text.Length;
+                    int iLen = Tb_Test04.Text.Length;
 
                     if (Tb_Test04.Text.Length > AddTo04 && Tb_Test03.Text.Length < MAX)
                     {
                         Temp04_before = Tb_Test04.Text.Substring(0, AddTo04);
 
-                        int isLeft = Tb_Test04.Text.Length;
                         Temp04_rear = Tb_Test04.Text.Substring(AddTo04);
                         Tb_Test03.Text = Tb_Test03.Text + Temp04_before + " ";
                         Tb_Test04.Text = Temp04_rear;
@@ -546,7 +543,7 @@ namespace LiveDash_UI
                     }
 
 
-                    if(m_ciExistence <= AddTo04 && Tb_Test03.Text.Length != MAX)
+                    if(iLen <= AddTo04 && Tb_Test03.Text.Length != MAX)
                     {
                         Tb_Test03.Text = Tb_Test03.Text + Tb_Test04.Text + " ";
 
@@ -608,7 +605,6 @@ namespace LiveDash_UI
                 if (e.Key == Key.Enter && Tb_Test04.SelectionStart != Tb_Test04.Text.Length)
                 {
                     int caretIndex = Tb_Test04.CaretIndex;
-                    string after_remove = Tb_Test04.Text.Substring(caretIndex);
                     Tb_Test04.Text = Tb_Test04.Text.Remove(caretIndex);
                     Tb_Test04.SelectionStart = Tb_Test04.Text.Length;
                 }
@@ -817,9 +813,6 @@ namespace LiveDash_UI
                 if (Tb_Test02.Text.Length >= MAX && m_bTb02 == false && Tb_Test02.SelectionStart != Tb_Test02.Text.Length && m_bMAX02 == false)
                 {
                     int caretIndex = Tb_Test02.CaretIndex;
-                    string iCaret_01;
-
-                    iCaret_01 = Tb_Test02.Text.Substring(Tb_Test02.Text.Length - 1);
               
                     Tb_Test02.SelectionStart = caretIndex;
 
@@ -867,9 +860,6 @@ namespace LiveDash_UI
                 {
                     int caretIndex = Tb_Test03.CaretIndex;
 
-                    string iCaret_01;
-
-                    iCaret_01 = Tb_Test03.Text.Substring(Tb_Test03.Text.Length - 1);
                  
 
                     Tb_Test03.SelectionStart = caretIndex;
@@ -892,9 +882,6 @@ namespace LiveDash_UI
                 {
                     int caretIndex = Tb_Test04.CaretIndex;
 
-                    string iCaret_01;
-
-                    iCaret_01 = Tb_Test04.Text.Substring(Tb_Test04.Text.Length - 1);
 
 
                     Tb_Test04.SelectionStart = caretIndex;

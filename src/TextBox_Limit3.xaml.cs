@@ -135,7 +135,6 @@ namespace LiveDash_UI
                     if ((Tb_Test02.Text.Length > inow_length_02) && (Tb_Test01.Text.Length < MAX))
                     {
                         string mystr1 = Tb_Test02.Text.Substring(0, inow_length_02);
-                        int largeone = Tb_Test02.Text.Length;
                        
                         string mystr2 = Tb_Test02.Text.Substring(inow_length_02);
                         Tb_Test01.Text += mystr1 + " ";
@@ -267,7 +266,6 @@ namespace LiveDash_UI
                     if ((Tb_Test03.Text.Length > inow_length_03) && (Tb_Test02.Text.Length < MAX))
                     {
                         string mystr1 = Tb_Test03.Text.Substring(0, inow_length_03);
-                        int largeone = Tb_Test03.Text.Length;
                         
                         string mystr2 = Tb_Test03.Text.Substring(inow_length_03);
                         Tb_Test02.Text += mystr1+" ";
@@ -390,7 +388,6 @@ namespace LiveDash_UI
                     if ((Tb_Test04.Text.Length > inow_length_04) && (Tb_Test03.Text.Length < MAX))
                     {
                         string mystr1 = Tb_Test04.Text.Substring(0, inow_length_04);
-                        int largeone = Tb_Test04.Text.Length;
                         
                         string mystr2 = Tb_Test04.Text.Substring(inow_length_04);
                         Tb_Test03.Text += mystr1+" ";
@@ -441,7 +438,6 @@ namespace LiveDash_UI
                 if ((e.Key == Key.Return) && (Tb_Test04.SelectionStart != Tb_Test04.Text.Length))
                 {
                     int index9 = Tb_Test04.CaretIndex;
-                    string str08 = Tb_Test04.Text.Substring(index9);
                     Tb_Test04.Text = Tb_Test04.Text.Remove(index9);
                     Tb_Test04.SelectionStart = Tb_Test04.Text.Length;
                 }
@@ -568,7 +564,6 @@ namespace LiveDash_UI
                 if ((Tb_Test02.Text.Length >= MAX) && (!(m_bTb02)) && (Tb_Test02.SelectionStart != Tb_Test02.Text.Length) && (!(m_bMAX02)))
                 {
                     int index2 = Tb_Test02.CaretIndex;
-                    string str02 = Tb_Test02.Text.Substring(Tb_Test02.Text.Length - 1);
                     Tb_Test02.SelectionStart = index2;
 
                     
@@ -616,7 +611,6 @@ namespace LiveDash_UI
                 if ((Tb_Test03.Text.Length >= MAX) && (!(m_bTb03)) && (Tb_Test03.SelectionStart != Tb_Test03.Text.Length) && (!(m_bMAX03)))
                 {
                     int index3 = Tb_Test03.CaretIndex;
-                    string str03 = Tb_Test03.Text.Substring(Tb_Test03.Text.Length - 1);
                     Tb_Test03.SelectionStart = index3;
 
 
@@ -644,7 +638,6 @@ namespace LiveDash_UI
                 if ((Tb_Test04.Text.Length >= MAX) && (!(m_bTb04)) && (Tb_Test04.SelectionStart != Tb_Test04.Text.Length) && (!(m_bMAX04)))
                 {
                     int index4 = Tb_Test04.CaretIndex;
-                    string str04 = Tb_Test04.Text.Substring(Tb_Test04.Text.Length - 1);
                     Tb_Test04.SelectionStart = index4;
                 }
 
