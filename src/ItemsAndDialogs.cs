@@ -115,18 +115,18 @@ namespace LiveDash_UI {
 
             MainWindow.CurrentMain.m_PgItemCheck = true;
 
-            System.Windows.Controls.CheckBox radioButton = (System.Windows.Controls.CheckBox)sender;
-            if (radioButton.IsChecked == true)
+            System.Windows.Controls.CheckBox checkBox = (System.Windows.Controls.CheckBox)sender;
+            if (checkBox.IsChecked == true)
             {
-                radioButton.Tag = "Click";
+                checkBox.Tag = "Click";
             }
             else
             {
-                radioButton.Tag = "";
+                checkBox.Tag = "";
             }
 
             MainWindow.CurrentMain.Btn_Apply.IsEnabled = true;
-            MainWindow.CurrentMain.SetPGPreview((string)radioButton.DataContext);
+            MainWindow.CurrentMain.SetPGPreview((string)checkBox.DataContext);
         }
     }
 #endregion

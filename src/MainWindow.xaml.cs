@@ -218,9 +218,9 @@ namespace LiveDash_UI
             SetUiStructure();
 
             //Set style resources
-            ResourceDictionary Dictionary = new ResourceDictionary();
-            Dictionary.Source = new Uri(m_StyleRes, UriKind.RelativeOrAbsolute);
-            this.Resources = Dictionary;
+            ResourceDictionary dictionary = new ResourceDictionary();
+            dictionary.Source = new Uri(m_StyleRes, UriKind.RelativeOrAbsolute);
+            this.Resources = dictionary;
 
             // Load xaml componet
             InitializeComponent();
@@ -449,7 +449,7 @@ namespace LiveDash_UI
             }
             catch (Exception ex)
             {
-                OutputDebugString("[LiveDash] " + ex.Message.ToString());
+                OutputDebugString("[LiveDash] " + ex.Message);
             }
         }
 
