@@ -754,7 +754,7 @@ namespace LiveDash_UI
                 argbColor.G = argbColorValue[1];
                 argbColor.B = argbColorValue[0];
             }
-            catch (Exception ex)
+            catch (Exception)
             {
             }
 
@@ -784,7 +784,7 @@ namespace LiveDash_UI
                 //获得拾条像素元素相应的颜色，并保存。
                 wheelColor = GetWheelColorElements(angle);
             }
-            catch (Exception ex)
+            catch (Exception)
             {
             }
 
@@ -799,8 +799,8 @@ namespace LiveDash_UI
                 Button SliderThumbBtn = ColorWheelSlider.Template.FindName("ThumbBtn", ColorWheelSlider) as Button;
                 if (e.LeftButton == MouseButtonState.Pressed && SliderThumbBtn.IsMouseCaptured)
                 {
-                    Canvas selectEllipse = sender as Canvas;
-                    Point currentPosition = e.GetPosition(selectEllipse);
+                    Canvas selectCanvas = sender as Canvas;
+                    Point currentPosition = e.GetPosition(selectCanvas);
                     //得到的鼠标单击的位置，相应的角度位置与色轮，计算标志色轮相应的颜色
                     //定位获取角度值
                     double angle = Math.Atan2(currentPosition.X - 91, -(currentPosition.Y - 91));
@@ -814,7 +814,7 @@ namespace LiveDash_UI
                     wheelColor = GetWheelColorElements(angle);
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
             }
         }
@@ -859,15 +859,15 @@ namespace LiveDash_UI
         {
             try
             {
-                Grid selectEllipse = sender as Grid;
-                Point currentPosition = e.GetPosition(selectEllipse);
+                Grid selectGrid = sender as Grid;
+                Point currentPosition = e.GetPosition(selectGrid);
 
                 //根据HSL计算Triangle内的颜色
                 triangleColor = HSLtoRGB(currentPosition);
 
 
             }
-            catch (Exception ex)
+            catch (Exception)
             {
             }
         }
@@ -881,9 +881,9 @@ namespace LiveDash_UI
                     return;
                 }
 
-                Canvas selectEllipse = sender as Canvas;
-                Point pointOrg = e.GetPosition(selectEllipse);
-                Point pointInGrid = selectEllipse.TranslatePoint(pointOrg, TriangleGrid);
+                Canvas selectCanvas = sender as Canvas;
+                Point pointOrg = e.GetPosition(selectCanvas);
+                Point pointInGrid = selectCanvas.TranslatePoint(pointOrg, TriangleGrid);
 
                 if (TriangleGrid.InputHitTest(pointInGrid) != null)
                 {
@@ -892,7 +892,7 @@ namespace LiveDash_UI
 
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
 
             }

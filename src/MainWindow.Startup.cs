@@ -149,9 +149,8 @@ namespace LiveDash_UI
                 Object[] theParams = new Object[] { };
                 t.InvokeMember("Oled_RestoreLastProfile", BindingFlags.InvokeMethod, null, s, theParams);
             }
-            catch (Exception e)
+            catch (Exception)
             {
-
             }
         }
 
@@ -172,7 +171,7 @@ namespace LiveDash_UI
                 Object[] theParams = new Object[] { };
                 new ParsingProfileXML(t.InvokeMember("Oled_GetProfile", BindingFlags.InvokeMethod, null, s, theParams).ToString());
             }
-            catch (Exception e)
+            catch (Exception)
             {
                 this.Dispatcher.BeginInvoke(new Action(() => new PopUpWindow(m_StyleRes, "Warning", "Apply Error. Please retry again.").ShowDialog()));
             }
@@ -188,9 +187,8 @@ namespace LiveDash_UI
                 ParsingProfileXML mParsingX = new ParsingProfileXML(strm.ToString());
                 mParsingX.Show();
             }
-            catch (Exception e)
+            catch (Exception)
             {
-
             }
         }
         void WriteLastProfileToXML()
@@ -202,9 +200,8 @@ namespace LiveDash_UI
                 Object[] theParams = new Object[] { };
                 t.InvokeMember("Oled_GetProfile", BindingFlags.InvokeMethod, null, s, theParams);
             }
-            catch (Exception e)
+            catch (Exception)
             {
-
             }
         }
 
@@ -220,9 +217,8 @@ namespace LiveDash_UI
                 new ParsingXML(m_XmlCap);
                 ParsingXML.GetInstance().ShowList();
             }
-            catch (Exception e)
+            catch (Exception)
             {
-
             }
         }
         void SetUiStructure()
